@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+
+namespace Contabilidad
+{
+    /// <summary>
+    /// Ventana principal (MDI): su menú abre cada pantalla del módulo con los argumentos que espera.
+    /// </summary>
+    public class FrmPrincipal : Form
+    {
+        private readonly AccesoDatos _datos;
+        private readonly ToolStripMenuItem _parametros, _movimientos, _integracion, _automatizaciones;
+
+        public FrmPrincipal(AccesoDatos datos)
+        {
+            _datos = datos;
+            Text = "Contabilidad - " + datos.Acceso.Empresa + " / " + datos.Acceso.Nombresuc + " / " + datos.Acceso.Usuario;
+            IsMdiContainer = true;
+            Size = new System.Drawing.Size(1280, 720);
+            WindowState = FormWindowState.Maximized;
+            MainMenuStrip = new MenuStrip();
+            _parametros = Grupo("Parámetros");
+            _movimientos = Grupo("Movimientos");
+            _integracion = Grupo("Integración");
+            _automatizaciones = Grupo("Automatizaciones");
+            MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));
+            Controls.Add(MainMenuStrip);
+        }
+
+        private ToolStripMenuItem Grupo(string nombre)
+        {
+            var menu = new ToolStripMenuItem(nombre);
+            MainMenuStrip.Items.Add(menu);
+            return menu;
+        }
+
+        private void Agregar(ToolStripMenuItem grupo, string nombre, Func<Form> pantalla)
+        {
+            grupo.DropDownItems.Add(new ToolStripMenuItem(nombre, null, (s, e) =>
+            {
+                var forma = pantalla();
+                forma.MdiParent = this;
+                forma.Show();
+            }));
+        }
+    }
+}
