@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using MdlContabilidad.Parametros;
 
 namespace Contabilidad
 {
@@ -23,6 +24,8 @@ namespace Contabilidad
             _movimientos = Grupo("Movimientos");
             _integracion = Grupo("Integración");
             _automatizaciones = Grupo("Automatizaciones");
+            Agregar(_parametros, "Tipos de asientos",
+                () => new CON_TAsiento(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
             MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));
             Controls.Add(MainMenuStrip);
         }
