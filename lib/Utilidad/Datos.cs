@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -33,6 +35,33 @@ namespace Utilidad
         public static void BloquearUltraWinGrid(UltraGrid grid, int band, bool locked)
         {
             grid.DisplayLayout.Bands[band].Override.AllowUpdate = locked ? DefaultableBoolean.False : DefaultableBoolean.True;
+        }
+    
+
+        /// <summary>Quita todas las filas de la grilla.</summary>
+        public static void LimpiarUltraGrid(UltraGrid grid)
+        {
+            foreach (var fila in grid.Rows.ToList()) fila.Delete();
+        }
+
+        /// <summary>Agrega a la tabla una fila con los valores en el orden de sus columnas.</summary>
+        public static void InsertarDataRow(DataSet ds, int table, params object[] values)
+        {
+            var fila = ds.Tables[table].NewRow();
+            for (var i = 0; i < values.Length; i++) fila[i] = values[i] ?? DBNull.Value;
+            ds.Tables[table].Rows.Add(fila);
+        }
+
+        /// <summary>La acción con que se graba una fila según su estado.</summary>
+        public static string AccionRow(DataRowState state)
+        {
+            switch (state)
+            {
+                case DataRowState.Added: return "NUEVO";
+                case DataRowState.Modified: return "MODIFICAR";
+                case DataRowState.Deleted: return "ELIMINAR";
+                default: return "";
+            }
         }
     }
 }

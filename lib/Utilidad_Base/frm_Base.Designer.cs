@@ -14,6 +14,8 @@ namespace Utilidad_Base
         protected UltraToolbarsDockArea _frm_Base_Toolbars_Dock_Area_Right;
         protected UltraToolbarsDockArea _frm_Base_Toolbars_Dock_Area_Top;
         protected UltraToolbarsDockArea _frm_Base_Toolbars_Dock_Area_Bottom;
+        protected DevExpress.XtraEditors.MarqueeProgressBarControl progressBar;
+        protected DevExpress.XtraWaitForm.ProgressPanel progressPanel1;
 
         protected override void Dispose(bool disposing)
         {
@@ -32,7 +34,10 @@ namespace Utilidad_Base
             _frm_Base_Toolbars_Dock_Area_Top = new UltraToolbarsDockArea { Dock = DockStyle.Top };
             _frm_Base_Toolbars_Dock_Area_Bottom = new UltraToolbarsDockArea { Dock = DockStyle.Bottom };
             _frm_Base_Toolbars_Dock_Area_Bottom.Controls.Add(utbm_menu.Barra);
+            progressBar = new DevExpress.XtraEditors.MarqueeProgressBarControl { Visible = false };
+            progressPanel1 = new DevExpress.XtraWaitForm.ProgressPanel { Visible = false };
             SuspendLayout();
+            Controls.Add(progressPanel1);
             Controls.Add(frm_Base_Fill_Panel);
             Controls.Add(_frm_Base_Toolbars_Dock_Area_Left);
             Controls.Add(_frm_Base_Toolbars_Dock_Area_Right);

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Infragistics.Win;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinMaskedEdit;
 
 namespace Utilidad_Base
 {
@@ -137,6 +139,8 @@ namespace Utilidad_Base
                     case UltraGrid grid:
                         grid.DisplayLayout.Override.AllowUpdate = editable ? DefaultableBoolean.True : DefaultableBoolean.False;
                         break;
+                    case UltraTextEditor _: case UltraComboEditor _: case UltraNumericEditor _: case UltraCheckEditor _:
+                    case UltraOptionSet _: case UltraDateTimeEditor _: case UltraMaskedEdit _: case UltraCombo _:
                     case TextBoxBase _: case ComboBox _: case CheckBox _: case RadioButton _: case DateTimePicker _:
                     case NumericUpDown _:
                         control.Enabled = editable;

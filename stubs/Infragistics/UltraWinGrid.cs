@@ -17,7 +17,70 @@ namespace Infragistics.Win.UltraWinGrid
     public enum RowConnectorStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised, Dash, NoDotted }
     public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
 
+    public enum AllowAddNew { Default, Yes, No, TemplateOnBottom, TemplateOnTop, TemplateOnTopWithTabRepeat, FixedAddRowOnTop, FixedAddRowOnBottom }
+    public enum AllowColSizing { Default, None, Free, Synchronized }
+    public enum AutoFitStyle { None, ResizeAllColumns, ExtendLastColumn }
+    public enum ButtonDisplayStyle { Default, Always, OnMouseEnter, OnCellActivate, OnRowActivate }
+    public enum CellClickAction { Default, Edit, EditAndSelectText, RowSelect, CellSelect, ActivateOnly }
+    public enum ColumnStyle { Default, Edit, EditButton, CheckBox, DropDown, DropDownList, DropDownValidate, Double, Integer, Date, Button }
+    public enum HeaderClickAction { Default, Select, SortSingle, SortMulti, ExternalSortSingle, ExternalSortMulti }
+    public enum InvalidValueBehavior { Default, RevertValue, RetainValueAndFocus, RevertValueAndRetainFocus }
+    public enum MergedCellContentArea { Default, VirtualRect, VisibleRect }
+    public enum Nullable { Automatic, Null, EmptyString, Nothing, Disallow }
+    public enum RowLayoutSizing { Default, None, Horizontal, Vertical, Both }
+    public enum ScrollBounds { ScrollToLastItem, ScrollToFill }
+    public enum ScrollStyle { Deferred, Immediate }
+    public enum SelectType { Default, None, Single, Extended, ExtendedAutoDrag, SingleAutoDrag }
+    public enum SortIndicator { Default, None, Ascending, Descending, Disabled }
+    public enum SummaryDisplayAreas { Default, None, Top, TopFixed, Bottom, BottomFixed, InGroupByRows, GroupByRowsFooter }
+    public enum SummaryPosition { Left, Center, Right, UseSummaryPositionColumn }
+    public enum SummaryType { Sum, Average, Minimum, Maximum, Count, Formula, Custom }
+    public enum UltraGridAction { ToggleCheckbox, ExitEditMode, EnterEditMode, NextRow, PrevRow }
+
+    public interface ICustomSummaryCalculator { }
+
     public delegate void CellEventHandler(object sender, CellEventArgs e);
+    public delegate void CancelableCellEventHandler(object sender, CancelableCellEventArgs e);
+    public delegate void DoubleClickRowEventHandler(object sender, DoubleClickRowEventArgs e);
+    public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
+    public delegate void InitializeTemplateAddRowEventHandler(object sender, InitializeTemplateAddRowEventArgs e);
+    public delegate void AfterSelectChangeEventHandler(object sender, AfterSelectChangeEventArgs e);
+    public delegate void BeforeSelectChangeEventHandler(object sender, BeforeSelectChangeEventArgs e);
+    public delegate void BeforeExitEditModeEventHandler(object sender, BeforeExitEditModeEventArgs e);
+
+    public class CancelableCellEventArgs : CancelEventArgs
+    {
+        public CancelableCellEventArgs(UltraGridCell cell) { Cell = cell; }
+        public UltraGridCell Cell { get; }
+    }
+
+    public class DoubleClickRowEventArgs : EventArgs
+    {
+        public DoubleClickRowEventArgs(UltraGridRow row) { Row = row; }
+        public UltraGridRow Row { get; }
+    }
+
+    public class InitializeLayoutEventArgs : EventArgs
+    {
+        public InitializeLayoutEventArgs(UltraGridLayout layout) { Layout = layout; }
+        public UltraGridLayout Layout { get; }
+    }
+
+    public class InitializeTemplateAddRowEventArgs : EventArgs
+    {
+        public InitializeTemplateAddRowEventArgs(UltraGridRow row) { TemplateAddRow = row; }
+        public UltraGridRow TemplateAddRow { get; }
+    }
+
+    public class AfterSelectChangeEventArgs : EventArgs { }
+
+    public class BeforeSelectChangeEventArgs : CancelEventArgs
+    {
+        public BeforeSelectChangeEventArgs(Selected newSelections) { NewSelections = newSelections; }
+        public Selected NewSelections { get; }
+    }
+
+    public class BeforeExitEditModeEventArgs : CancelEventArgs { }
     public delegate void BeforeRowsDeletedEventHandler(object sender, BeforeRowsDeletedEventArgs e);
 
     public class CellEventArgs : EventArgs
@@ -42,6 +105,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         protected internal readonly DataGridView Vista = new DataGridView();
         private readonly Dictionary<DataRow, UltraGridRow> _filas = new Dictionary<DataRow, UltraGridRow>();
+        private readonly Label _pie = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleRight };
         private object _dataSource;
         private bool _iniciando;
 
@@ -55,6 +119,7 @@ namespace Infragistics.Win.UltraWinGrid
             Vista.SelectionMode = DataGridViewSelectionMode.RowHeaderSelect;
             Vista.RowHeadersWidth = 24;
             Vista.KeyDown += (s, e) => OnKeyDown(e);
+            Vista.KeyPress += (s, e) => OnKeyPress(e);
             Vista.CellBeginEdit += (s, e) => e.Cancel = !Editable(Rows[e.RowIndex].Cells[Columna(e.ColumnIndex).Key]);
             Vista.EditingControlShowing += (s, e) =>
             {
@@ -67,12 +132,14 @@ namespace Infragistics.Win.UltraWinGrid
             };
             Vista.Leave += (s, e) => UpdateData();
             Controls.Add(Vista);
+            Controls.Add(_pie);
         }
 
         public UltraGridLayout DisplayLayout { get; }
         public string DataMember { get; set; }
+        public UltraWinCalcManager.UltraCalcManager CalcManager { get; set; }
         internal DataTable Tabla { get; private set; }
-        internal DataView Vistas => Tabla?.DefaultView;
+        internal DataView Vistas { get; private set; }
 
         public object DataSource
         {
@@ -96,37 +163,61 @@ namespace Infragistics.Win.UltraWinGrid
             set => Activar(value, null);
         }
 
+        public event InitializeLayoutEventHandler InitializeLayout;
+
         /// <summary>Enlaza de nuevo la grilla: la banda 0 es la primera tabla del origen.</summary>
         public void DataBind()
         {
             _filas.Clear();
+            if (Vistas != null) Vistas.ListChanged -= CambioDeDatos;
             Tabla = TablaDe(_dataSource);
+            Vistas = _dataSource as DataView ?? Tabla?.DefaultView;
             var banda = DisplayLayout.Bands[0];
             Vista.DataSource = null;
             Vista.Columns.Clear();
             if (Tabla == null) return;
             banda.Key = Tabla.TableName;
             banda.Columns.Enlazar(Tabla);
-            foreach (var columna in banda.Columns.OrderBy(c => c.Header.VisiblePosition))
-            {
-                var vista = Tabla.Columns[columna.Key]?.DataType == typeof(bool)
-                    ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
-                    : new DataGridViewTextBoxColumn { MaxInputLength = columna.MaxLength > 0 ? columna.MaxLength : 32767 };
-                vista.Name = columna.Key;
-                vista.DataPropertyName = columna.Key;
-                vista.SortMode = DataGridViewColumnSortMode.Automatic;
-                Vista.Columns.Add(vista);
-                columna.Aplicar();
-            }
+            foreach (var columna in banda.Columns.OrderBy(c => c.Header.VisiblePosition)) AgregarColumna(columna);
+            var seleccion = DisplayLayout.Override.CellClickAction == CellClickAction.RowSelect
+                            || banda.Override.CellClickAction == CellClickAction.RowSelect;
+            Vista.SelectionMode = seleccion ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
             Vista.DataSource = Vistas;
+            Vistas.ListChanged += CambioDeDatos;
+            InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+            MostrarResumenes();
         }
 
-        private DataTable TablaDe(object origen)
+        internal void AgregarColumna(UltraGridColumn columna)
+        {
+            var tipo = Tabla.Columns[columna.Key]?.DataType ?? columna.DataType;
+            var vista = tipo == typeof(bool) || columna.Style == ColumnStyle.CheckBox
+                ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
+                : new DataGridViewTextBoxColumn { MaxInputLength = columna.MaxLength > 0 ? columna.MaxLength : 32767 };
+            vista.Name = columna.Key;
+            vista.DataPropertyName = Tabla.Columns.Contains(columna.Key) ? columna.Key : null;
+            vista.SortMode = DataGridViewColumnSortMode.Automatic;
+            Vista.Columns.Insert(Math.Min(columna.Index, Vista.Columns.Count), vista);
+            columna.Aplicar();
+        }
+
+        private void CambioDeDatos(object sender, ListChangedEventArgs e) => MostrarResumenes();
+
+        /// <summary>Los totales de la banda, al pie de la grilla.</summary>
+        internal void MostrarResumenes()
+        {
+            var resumenes = DisplayLayout.Bands[0].Summaries;
+            _pie.Visible = resumenes.Count > 0;
+            _pie.Text = string.Join("    ", resumenes.Select(r =>
+                r.Key + ": " + string.Format(string.IsNullOrEmpty(r.DisplayFormat) ? "{0:#,##0.00}" : r.DisplayFormat, Rows.SummaryValues[r.Key].Value)));
+        }
+
+        private static DataTable TablaDe(object origen)
         {
             switch (origen)
             {
                 case DataSet ds:
-                    return string.IsNullOrEmpty(DataMember) ? (ds.Tables.Count > 0 ? ds.Tables[0] : null) : ds.Tables[DataMember];
+                    return ds.Tables.Count > 0 ? ds.Tables[0] : null;
                 case DataTable dt:
                     return dt;
                 case DataView dv:
@@ -189,6 +280,7 @@ namespace Infragistics.Win.UltraWinGrid
                 : DisplayLayout.Override.AllowUpdate;
             return permitir != DefaultableBoolean.False
                    && celda.Column.CellActivation == Activation.AllowEdit
+                   && celda.Row.Activation == Activation.AllowEdit
                    && celda.Activation == Activation.AllowEdit;
         }
     }
@@ -207,6 +299,48 @@ namespace Infragistics.Win.UltraWinGrid
             Vista.CurrentCellDirtyStateChanged += (s, e) =>
             {
                 if (Vista.IsCurrentCellDirty && Vista.EditingControl == null) CambioDeCelda(s, e);
+            };
+            Vista.CellDoubleClick += (s, e) =>
+            {
+                if (e.RowIndex >= 0) DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(Rows[e.RowIndex]));
+            };
+            Vista.CellContentClick += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && Vista.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
+                    ClickCellButton?.Invoke(this, new CellEventArgs(Rows[e.RowIndex].Cells[Columna(e.ColumnIndex).Key]));
+            };
+            Vista.CellEnter += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.RowIndex >= Rows.Count) return;
+                var celda = Rows[e.RowIndex].Cells[Columna(e.ColumnIndex).Key];
+                var previa = new CancelableCellEventArgs(celda);
+                BeforeCellActivate?.Invoke(this, previa);
+                AfterCellActivate?.Invoke(this, EventArgs.Empty);
+            };
+            Vista.RowEnter += (s, e) => AfterRowActivate?.Invoke(this, EventArgs.Empty);
+            Vista.CellValidating += (s, e) =>
+            {
+                var salida = new CancelEventArgs();
+                BeforeCellDeactivate?.Invoke(this, salida);
+                if (Vista.IsCurrentCellInEditMode)
+                {
+                    var edicion = new BeforeExitEditModeEventArgs();
+                    BeforeExitEditMode?.Invoke(this, edicion);
+                    salida.Cancel |= edicion.Cancel;
+                }
+                e.Cancel = salida.Cancel;
+            };
+            Vista.SelectionChanged += (s, e) => AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs());
+            Vista.ColumnHeaderMouseClick += (s, e) =>
+            {
+                var tipo = DisplayLayout.Bands[0].Override.SelectTypeCol != SelectType.Default
+                    ? DisplayLayout.Bands[0].Override.SelectTypeCol
+                    : DisplayLayout.Override.SelectTypeCol;
+                if (tipo == SelectType.Default || tipo == SelectType.None) return;
+                Selected.Columns.Clear();
+                Selected.Columns.Agregar(Columna(e.ColumnIndex).Header);
+                BeforeSelectChange?.Invoke(this, new BeforeSelectChangeEventArgs(Selected));
+                AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs());
             };
         }
 
@@ -230,7 +364,18 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public event CellEventHandler CellChange;
+        public event CellEventHandler ClickCellButton;
+        public event CellEventHandler AfterCellListCloseUp;
         public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
+        public event DoubleClickRowEventHandler DoubleClickRow;
+        public event CancelableCellEventHandler BeforeCellActivate;
+        public event EventHandler AfterCellActivate;
+        public event EventHandler AfterRowActivate;
+        public event CancelEventHandler BeforeCellDeactivate;
+        public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+        public event AfterSelectChangeEventHandler AfterSelectChange;
+        public event BeforeSelectChangeEventHandler BeforeSelectChange;
+        public event InitializeTemplateAddRowEventHandler InitializeTemplateAddRow;
 
         /// <summary>Borra las filas seleccionadas, tras el evento BeforeRowsDeleted y la confirmación que este deje.</summary>
         public bool DeleteSelectedRows()
@@ -246,6 +391,14 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (var fila in filas) fila.Delete();
             return true;
         }
+
+        public bool PerformAction(UltraGridAction action, bool shift, bool control)
+        {
+            var celda = ActiveCell;
+            if (action != UltraGridAction.ToggleCheckbox || celda == null || !(celda.Value is bool marcada)) return false;
+            celda.Value = !marcada;
+            return true;
+        }
     }
 
     /// <summary>Disposición de la grilla: bandas, ajustes y filas.</summary>
@@ -259,28 +412,75 @@ namespace Infragistics.Win.UltraWinGrid
             Rows = new RowsCollection(grid);
         }
 
-        internal UltraGridBase Grid { get; }
+        public UltraGridBase Grid { get; }
         public BandsCollection Bands { get; }
         public BandsSerializer BandsSerializer { get; }
         public UltraGridOverride Override { get; } = new UltraGridOverride();
         public RowsCollection Rows { get; }
         public Appearance Appearance { get; set; } = new Appearance();
+        public Appearance CaptionAppearance { get; set; } = new Appearance();
+        public AutoFitStyle AutoFitStyle { get; set; }
+        public DefaultableBoolean CaptionVisible { get; set; }
+        public ColScrollRegionsCollection ColScrollRegions { get; } = new ColScrollRegionsCollection();
+        public GroupByBox GroupByBox { get; } = new GroupByBox();
         public int InterBandSpacing { get; set; }
+        public int MaxColScrollRegions { get; set; }
+        public int MaxRowScrollRegions { get; set; }
         public Color RowConnectorColor { get; set; }
         public RowConnectorStyle RowConnectorStyle { get; set; }
+        public ScrollBounds ScrollBounds { get; set; }
+        public ScrollStyle ScrollStyle { get; set; }
+    }
+
+    public class ColScrollRegion
+    {
+        public ColScrollRegion(int position) { }
+    }
+
+    public class ColScrollRegionsCollection
+    {
+        public void Add(ColScrollRegion region) { }
+    }
+
+    public class GroupByBox
+    {
+        public Appearance Appearance { get; set; }
+        public Appearance BandLabelAppearance { get; set; }
+        public Appearance PromptAppearance { get; set; }
+        public bool Hidden { get; set; }
     }
 
     public class UltraGridOverride
     {
+        public AllowAddNew AllowAddNew { get; set; }
+        public DefaultableBoolean AllowDelete { get; set; }
         public DefaultableBoolean AllowUpdate { get; set; }
+        public AllowColSizing AllowColSizing { get; set; }
+        public CellClickAction CellClickAction { get; set; }
+        public SelectType SelectTypeCol { get; set; }
+        public SelectType SelectTypeRow { get; set; }
+        public HeaderClickAction HeaderClickAction { get; set; }
+        public MergedCellContentArea MergedCellContentArea { get; set; }
+        public SummaryDisplayAreas SummaryDisplayArea { get; set; }
+        public DefaultableBoolean CellMultiLine { get; set; }
+        public DefaultableBoolean RowSelectors { get; set; }
+        public DefaultableBoolean WrapHeaderText { get; set; }
+        public int CellPadding { get; set; }
+        public int RowSelectorWidth { get; set; }
+        public int RowSpacingBefore { get; set; }
+        public Appearance ActiveCellAppearance { get; set; }
+        public Appearance ActiveRowAppearance { get; set; }
         public Appearance CardAreaAppearance { get; set; }
+        public Appearance CellAppearance { get; set; }
+        public Appearance EditCellAppearance { get; set; }
+        public Appearance GroupByRowAppearance { get; set; }
         public Appearance HeaderAppearance { get; set; }
         public Appearance RowAlternateAppearance { get; set; }
         public Appearance RowAppearance { get; set; }
         public Appearance RowSelectorAppearance { get; set; }
+        public Appearance SelectedCellAppearance { get; set; }
         public Appearance SelectedRowAppearance { get; set; }
-        public int RowSelectorWidth { get; set; }
-        public int RowSpacingBefore { get; set; }
+        public Appearance TemplateAddRowAppearance { get; set; }
     }
 
     public class BandsCollection : IEnumerable<UltraGridBand>
@@ -324,13 +524,19 @@ namespace Infragistics.Win.UltraWinGrid
             Key = key;
             ParentIndex = parentIndex;
             Columns = new ColumnsCollection(this);
+            Summaries = new SummarySettingsCollection(this);
         }
 
         public string Key { get; set; }
         internal int ParentIndex { get; }
         public ColumnsCollection Columns { get; }
+        public SummarySettingsCollection Summaries { get; }
         public UltraGridOverride Override { get; } = new UltraGridOverride();
         public UltraGridLayout Layout { get; internal set; }
+        public UltraGridCardSettings CardSettings { get; } = new UltraGridCardSettings();
+        public int ColHeaderLines { get; set; }
+        public bool ColHeadersVisible { get; set; } = true;
+        public string SummaryFooterCaption { get; set; }
 
         /// <summary>Agrega una fila vacía al final de la tabla y la activa.</summary>
         public UltraGridRow AddNew()
@@ -342,6 +548,16 @@ namespace Infragistics.Win.UltraWinGrid
             grid.Activar(nueva, null);
             return nueva;
         }
+
+        public void ResetSortedColumns()
+        {
+            if (Layout.Grid.Vistas != null) Layout.Grid.Vistas.Sort = "";
+        }
+    }
+
+    public class UltraGridCardSettings
+    {
+        public bool AllowLabelSizing { get; set; }
     }
 
     public class ColumnsCollection : IEnumerable<UltraGridColumn>
@@ -369,6 +585,15 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>Una columna sin enlace a la tabla, en la posición dada.</summary>
+        public UltraGridColumn Insert(int index, string key)
+        {
+            var columna = new UltraGridColumn(key) { Band = _banda, Header = { VisiblePosition = index } };
+            _columnas.Insert(index, columna);
+            if (_banda.Layout?.Grid.Tabla != null) _banda.Layout.Grid.AgregarColumna(columna);
+            return columna;
+        }
+
         /// <summary>Las columnas de la tabla enlazada, conservando los ajustes de las que ya existían.</summary>
         internal void Enlazar(DataTable tabla)
         {
@@ -390,14 +615,17 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class ColumnHeader
     {
-        private readonly UltraGridColumn _columna;
         private string _caption;
-        internal ColumnHeader(UltraGridColumn columna) { _columna = columna; }
+        internal ColumnHeader(UltraGridColumn columna) { Column = columna; }
+
+        public UltraGridColumn Column { get; }
+        public Appearance Appearance { get; set; }
+        public bool Fixed { get; set; }
 
         public string Caption
         {
-            get => _caption ?? _columna.Key;
-            set { _caption = value; _columna.Aplicar(); }
+            get => _caption ?? Column.Key;
+            set { _caption = value; Column.Aplicar(); }
         }
 
         public int VisiblePosition { get; set; }
@@ -414,18 +642,43 @@ namespace Infragistics.Win.UltraWinGrid
             Header = new ColumnHeader(this);
         }
 
+        public UltraGridColumn(string key, int parentIndex, object valueList, int sortIndex, SortIndicator sortIndicator, bool hidden)
+            : this(key)
+        {
+            _hidden = hidden;
+        }
+
         public string Key { get; set; }
         public UltraGridBand Band { get; internal set; }
         public ColumnHeader Header { get; }
-        public int Index => Band.Columns.ToList().IndexOf(this);
+        public int Index => Band?.Columns.ToList().IndexOf(this) ?? -1;
+        public Type DataType { get; set; } = typeof(string);
         public string MaskInput { get; set; }
         public int MaxLength { get; set; }
+        public char PromptChar { get; set; } = '_';
         public CharacterCasing CharacterCasing { get; set; }
         public AutoCompleteMode AutoCompleteMode { get; set; }
+        public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
         public DefaultableBoolean ShowCalculatingText { get; set; }
         public DefaultableBoolean SupportDataErrorInfo { get; set; }
         public bool UseEditorMaskSettings { get; set; }
         public Activation CellActivation { get; set; }
+        public CellClickAction CellClickAction { get; set; }
+        public ColumnStyle Style { get; set; }
+        public object DefaultCellValue { get; set; }
+        public Component EditorComponent { get; set; }
+        public Control EditorControl { get; set; }
+        public InvalidValueBehavior InvalidValueBehavior { get; set; }
+        public object MinValue { get; set; }
+        public Nullable Nullable { get; set; }
+        public Appearance CellAppearance { get; set; }
+        public Appearance CellButtonAppearance { get; set; }
+        public string Format { get; set; }
+        public int MaxWidth { get; set; }
+        public int MinWidth { get; set; }
+        public string NullText { get; set; }
+        public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
+        public bool VertScrollBar { get; set; }
 
         public bool Hidden
         {
@@ -449,16 +702,29 @@ namespace Infragistics.Win.UltraWinGrid
             vista.HeaderText = Header.Caption;
             vista.Visible = !_hidden;
             if (_width > 0) vista.Width = _width;
+            if (!string.IsNullOrEmpty(Format)) vista.DefaultCellStyle.Format = Format;
         }
+    }
+
+    public class RowLayoutColumnInfo
+    {
+        public RowLayoutSizing AllowCellSizing { get; set; }
+        public RowLayoutSizing AllowLabelSizing { get; set; }
     }
 
     public class RowsCollection : IEnumerable<UltraGridRow>
     {
         private readonly UltraGridBase _grid;
-        internal RowsCollection(UltraGridBase grid) { _grid = grid; }
+
+        internal RowsCollection(UltraGridBase grid)
+        {
+            _grid = grid;
+            SummaryValues = new SummaryValuesCollection(grid);
+        }
 
         public int Count => _grid.Vistas?.Count ?? 0;
         public UltraGridRow this[int index] => _grid.Fila(_grid.Vistas[index].Row);
+        public SummaryValuesCollection SummaryValues { get; }
 
         public IEnumerator<UltraGridRow> GetEnumerator()
         {
@@ -471,26 +737,34 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>Una fila de la grilla sobre su fila de datos.</summary>
     public class UltraGridRow
     {
-        private readonly UltraGridBase _grid;
-
         internal UltraGridRow(UltraGridBase grid, DataRow fila)
         {
-            _grid = grid;
+            Grid = grid;
             Fila = fila;
             Cells = new CellsCollection(this);
         }
 
         internal DataRow Fila { get; }
-        internal UltraGridBase Grid => _grid;
+        internal UltraGridBase Grid { get; }
         public CellsCollection Cells { get; }
         public object Tag { get; set; }
-        public UltraGridBand Band => _grid.DisplayLayout.Bands[0];
+        public Activation Activation { get; set; }
+        public UltraGridBand Band => Grid.DisplayLayout.Bands[0];
+
+        public object ListObject
+        {
+            get
+            {
+                var indice = Index;
+                return indice >= 0 ? Grid.Vistas[indice] : null;
+            }
+        }
 
         public int Index
         {
             get
             {
-                var vista = _grid.Vistas;
+                var vista = Grid.Vistas;
                 for (var i = 0; i < (vista?.Count ?? 0); i++)
                     if (vista[i].Row == Fila) return i;
                 return -1;
@@ -499,11 +773,19 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool Selected
         {
-            get => Index >= 0 && Index < _grid.Vista.Rows.Count && _grid.Vista.Rows[Index].Selected;
+            get => Index >= 0 && Index < Grid.Vista.Rows.Count && Grid.Vista.Rows[Index].Selected;
             set
             {
-                if (Index >= 0 && Index < _grid.Vista.Rows.Count) _grid.Vista.Rows[Index].Selected = value;
+                if (Index >= 0 && Index < Grid.Vista.Rows.Count) Grid.Vista.Rows[Index].Selected = value;
             }
+        }
+
+        public void Activate() => Grid.Activar(this, null);
+
+        public bool Update()
+        {
+            Grid.UpdateData();
+            return true;
         }
 
         public bool Delete()
@@ -535,9 +817,11 @@ namespace Infragistics.Win.UltraWinGrid
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    /// <summary>Una celda: su valor es el de la fila de datos en la columna.</summary>
+    /// <summary>Una celda: su valor es el de la fila de datos en la columna (o el suyo propio si la columna no está enlazada).</summary>
     public class UltraGridCell
     {
+        private object _valor = DBNull.Value;
+
         internal UltraGridCell(UltraGridRow fila, UltraGridColumn columna)
         {
             Row = fila;
@@ -547,12 +831,24 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow Row { get; }
         public UltraGridColumn Column { get; }
         public Activation Activation { get; set; }
+        public ColumnStyle Style { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
         public object Tag { get; set; }
+
+        private bool Enlazada => Row.Fila.Table.Columns.Contains(Column.Key);
 
         public object Value
         {
-            get => Row.Fila.RowState == DataRowState.Deleted ? DBNull.Value : Row.Fila[Column.Key];
-            set => Row.Fila[Column.Key] = value ?? DBNull.Value;
+            get
+            {
+                if (!Enlazada) return _valor;
+                return Row.Fila.RowState == DataRowState.Deleted ? DBNull.Value : Row.Fila[Column.Key];
+            }
+            set
+            {
+                if (Enlazada) Row.Fila[Column.Key] = value ?? DBNull.Value;
+                else _valor = value ?? DBNull.Value;
+            }
         }
 
         /// <summary>El texto que se ve, o el que se está escribiendo si la celda está en edición.</summary>
@@ -560,19 +856,57 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                var vista = Row.Grid.Vista;
-                if (vista.IsCurrentCellInEditMode && vista.CurrentCell.RowIndex == Row.Index &&
-                    vista.Columns[vista.CurrentCell.ColumnIndex].Name == Column.Key)
-                    return vista.EditingControl?.Text ?? Value?.ToString();
+                if (EnEdicion) return Row.Grid.Vista.EditingControl?.Text ?? Value?.ToString();
                 return Value?.ToString() ?? "";
             }
+        }
+
+        private bool EnEdicion
+        {
+            get
+            {
+                var vista = Row.Grid.Vista;
+                return vista.IsCurrentCellInEditMode && vista.CurrentCell.RowIndex == Row.Index &&
+                       vista.Columns[vista.CurrentCell.ColumnIndex].Name == Column.Key;
+            }
+        }
+
+        public bool Activated
+        {
+            get
+            {
+                var vista = Row.Grid.Vista;
+                return vista.CurrentCell != null && vista.CurrentCell.RowIndex == Row.Index &&
+                       vista.Columns[vista.CurrentCell.ColumnIndex].Name == Column.Key;
+            }
+            set
+            {
+                if (value) Activate();
+            }
+        }
+
+        public bool Activate()
+        {
+            Row.Grid.Activar(Row, Column);
+            return Activated;
+        }
+
+        /// <summary>Deja la celda con el valor que tenía antes de editarla.</summary>
+        public void CancelUpdate()
+        {
+            if (EnEdicion) Row.Grid.Vista.CancelEdit();
         }
     }
 
     public class Selected
     {
-        internal Selected(UltraGrid grid) { Rows = new SelectedRowsCollection(grid); }
+        internal Selected(UltraGrid grid)
+        {
+            Rows = new SelectedRowsCollection(grid);
+        }
+
         public SelectedRowsCollection Rows { get; }
+        public SelectedColsCollection Columns { get; } = new SelectedColsCollection();
     }
 
     public class SelectedRowsCollection : IEnumerable<UltraGridRow>
@@ -586,5 +920,96 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow this[int index] => Filas()[index];
         public IEnumerator<UltraGridRow> GetEnumerator() => Filas().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class SelectedColsCollection
+    {
+        private readonly List<ColumnHeader> _columnas = new List<ColumnHeader>();
+        public int Count => _columnas.Count;
+        public ColumnHeader this[int index] => _columnas[index];
+        public void Clear() => _columnas.Clear();
+        internal void Agregar(ColumnHeader columna) => _columnas.Add(columna);
+    }
+
+    /// <summary>Un total de la banda: la suma de una columna, o una fórmula sobre otros totales.</summary>
+    public class SummarySettings
+    {
+        internal SummarySettings(string key, SummaryType tipo, UltraGridColumn columna)
+        {
+            Key = key;
+            SummaryType = tipo;
+            SourceColumn = columna;
+        }
+
+        public string Key { get; }
+        public SummaryType SummaryType { get; }
+        public UltraGridColumn SourceColumn { get; }
+        public string Formula { get; set; }
+        public string DisplayFormat { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
+    }
+
+    public class SummarySettingsCollection : IEnumerable<SummarySettings>
+    {
+        private readonly List<SummarySettings> _resumenes = new List<SummarySettings>();
+        internal SummarySettingsCollection(UltraGridBand banda) { Band = banda; }
+
+        public UltraGridBand Band { get; }
+        public int Count => _resumenes.Count;
+        public SummarySettings this[string key] => _resumenes.First(r => r.Key == key);
+
+        public SummarySettings Add(string key, SummaryType summaryType, ICustomSummaryCalculator customSummaryCalculator,
+            UltraGridColumn sourceColumn, SummaryPosition summaryPosition, UltraGridColumn summaryPositionColumn)
+        {
+            var resumen = new SummarySettings(key, summaryType, sourceColumn);
+            _resumenes.Add(resumen);
+            Band.Layout?.Grid.MostrarResumenes();
+            return resumen;
+        }
+
+        public bool Exists(string key) => _resumenes.Any(r => r.Key == key);
+
+        public IEnumerator<SummarySettings> GetEnumerator() => _resumenes.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class SummaryValue
+    {
+        private readonly SummarySettings _resumen;
+        private readonly UltraGridBase _grid;
+
+        internal SummaryValue(SummarySettings resumen, UltraGridBase grid)
+        {
+            _resumen = resumen;
+            _grid = grid;
+        }
+
+        /// <summary>La suma de la columna en las filas de la grilla, o la fórmula con los totales que nombra ([CLAVE()]).</summary>
+        public object Value
+        {
+            get
+            {
+                if (_resumen.SummaryType == SummaryType.Formula)
+                {
+                    var expresion = System.Text.RegularExpressions.Regex.Replace(_resumen.Formula ?? "0", @"\[(\w+)\(\)\]",
+                        m => Convert.ToDecimal(_grid.Rows.SummaryValues[m.Groups[1].Value].Value)
+                            .ToString(System.Globalization.CultureInfo.InvariantCulture));
+                    return Convert.ToDecimal(new DataTable().Compute(expresion, null));
+                }
+                return _grid.Rows.Sum(f =>
+                {
+                    var valor = f.Cells[_resumen.SourceColumn.Key].Value;
+                    return valor == null || valor == DBNull.Value || valor.ToString() == "" ? 0m : Convert.ToDecimal(valor);
+                });
+            }
+        }
+    }
+
+    public class SummaryValuesCollection
+    {
+        private readonly UltraGridBase _grid;
+        internal SummaryValuesCollection(UltraGridBase grid) { _grid = grid; }
+
+        public SummaryValue this[string key] => new SummaryValue(_grid.DisplayLayout.Bands[0].Summaries[key], _grid);
     }
 }
