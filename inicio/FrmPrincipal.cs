@@ -26,6 +26,8 @@ namespace Contabilidad
             _automatizaciones = Grupo("Automatizaciones");
             Agregar(_parametros, "Tipos de asientos",
                 () => new CON_TAsiento(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_parametros, "Parámetros contables",
+                () => new CON_Param(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
             MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));
             Controls.Add(MainMenuStrip);
         }

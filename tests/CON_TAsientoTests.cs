@@ -70,9 +70,9 @@ namespace Contabilidad.Tests
             {
                 var grid = Grilla(forma);
                 grid.Rows[0].Selected = true;
-                var pregunta = Pantallas.Responder(DialogResult.Yes);
+                p.Responder(DialogResult.Yes);
                 Pantallas.Boton(forma, "Eliminar");
-                Assert.Contains("¿Esta seguro que desea Eliminar?", pregunta());
+                Assert.Contains("¿Esta seguro que desea Eliminar?", p.Dialogos.Single());
                 Assert.Equal(0, p.Consultar("SELECT * FROM CON_TASI").Rows.Count);
                 Assert.Equal(0, grid.Rows.Count);
             }
@@ -87,9 +87,8 @@ namespace Contabilidad.Tests
                 var grid = Grilla(forma);
                 Pantallas.Boton(forma, "Nuevo");
                 Pantallas.Escribir(grid, 1, "CODIGO", "AJU");
-                var aviso = Pantallas.Responder(DialogResult.OK);
                 Pantallas.Boton(forma, "Guardar");
-                Assert.Contains("Ingrese DESCRIPCION en la fila 2", aviso());
+                Assert.Contains("Ingrese DESCRIPCION en la fila 2", p.Dialogos.Single());
                 Assert.Equal(1, p.Consultar("SELECT * FROM CON_TASI").Rows.Count);
             }
         }

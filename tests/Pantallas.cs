@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,9 +17,14 @@ namespace Contabilidad.Tests
     {
         public readonly AccesoDatos Datos = new AccesoDatos();
         public readonly FrmPrincipal Principal;
+        public readonly List<string> Dialogos = new List<string>();
+        private readonly Queue<DialogResult> _respuestas = new Queue<DialogResult>();
+        private readonly Timer _reloj = new Timer { Interval = 50 };
 
         public Pantallas()
         {
+            _reloj.Tick += Contestar;
+            _reloj.Start();
             Principal = new FrmPrincipal(Datos);
             Principal.Show();
             Application.DoEvents();
@@ -31,6 +38,8 @@ namespace Contabilidad.Tests
             return (T)Principal.MdiChildren.Last();
         }
 
+        public static T Campo<T>(Control forma, string nombre) where T : Control => (T)forma.Controls.Find(nombre, true).Single();
+
         /// <summary>Pulsa un botón de la barra de la pantalla.</summary>
         public static void Boton(Form forma, string nombre)
         {
@@ -39,7 +48,7 @@ namespace Contabilidad.Tests
             Application.DoEvents();
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Todos(Control c) =>
+        private static IEnumerable<Control> Todos(Control c) =>
             new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Todos));
 
         public static string Estado(Form forma) =>
@@ -57,27 +66,18 @@ namespace Contabilidad.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Contesta el próximo cuadro de mensaje con el botón dado y devuelve su texto.</summary>
-        public static Func<string> Responder(DialogResult respuesta)
+        /// <summary>La respuesta al próximo cuadro de mensaje; sin respuesta pedida se cierra con Cancel.</summary>
+        public void Responder(DialogResult respuesta) => _respuestas.Enqueue(respuesta);
+
+        /// <summary>Cierra cada cuadro modal que aparezca, con la respuesta pedida, y guarda su texto.</summary>
+        private void Contestar(object sender, EventArgs e)
         {
-            string texto = null;
-            var reloj = new Timer { Interval = 50 };
-            reloj.Tick += (s, e) =>
-            {
-                var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (dialogo == null) return;
-                reloj.Stop();
-                // El cuadro de mensaje de Mono dibuja su texto: se lee de sus campos.
-                texto = string.Join(" ", dialogo.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(dialogo)));
-                dialogo.DialogResult = respuesta;
-            };
-            reloj.Start();
-            return () =>
-            {
-                reloj.Stop();
-                return texto;
-            };
+            var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+            if (dialogo == null) return;
+            // El cuadro de mensaje de Mono dibuja su texto: se lee de sus campos.
+            Dialogos.Add(string.Join(" ", dialogo.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(dialogo))));
+            dialogo.DialogResult = _respuestas.Count > 0 ? _respuestas.Dequeue() : DialogResult.Cancel;
         }
 
         public DataTable Consultar(string sql, params object[] args)
@@ -94,6 +94,7 @@ namespace Contabilidad.Tests
 
         public void Dispose()
         {
+            _reloj.Stop();
             foreach (var hija in Principal.MdiChildren) hija.Close();
             Principal.Close();
             Principal.Dispose();

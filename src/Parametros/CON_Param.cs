@@ -249,7 +249,7 @@ namespace MdlContabilidad.Parametros
                     // becomes "" and throws, which aborts the rest of the load.
                     _checkHeredesc.Checked = Convert.ToBoolean(fila["PCON_HEREDADES"].ToString());
                     _txtNumePeri.Text = fila["PCON_NUMPER"].ToString();
-                    _cboMesIni.Text = fila["PCON_MESININAC"].ToString();
+                    _cboMesIni.Value = fila["PCON_MESININAC"].ToString();
 
                     // With exactly 12 periods the designer's month-name list (1 = Enero … 12 =
                     // Diciembre) is kept. Any other count rebuilds the list as plain numbers, for
@@ -314,7 +314,7 @@ namespace MdlContabilidad.Parametros
                     _checkManCostCta.Checked = Convert.ToBoolean(fila["PCON_MANEJAGASFIJ"].ToString());
                     _checkValidaCtaCos.Checked = Convert.ToBoolean(fila["PCON_VALIDARCTACOS"].ToString());
                     _checkContabilizarAlGrabar.Checked = Convert.ToBoolean(fila["PCON_GRAYCON"].ToString());
-                    _cboTipCosOmi.Text = fila["PCON_TIPGASDEF"].ToString();
+                    _cboTipCosOmi.Value = fila["PCON_TIPGASDEF"].ToString();
                     _txtCodClas.Text = fila["PCON_CODTCLAGAS"].ToString();
                     _txtCodValo.Text = fila["PCON_CODVCLAGAS"].ToString();
                     _txtDesClas.Text = fila["TCLA_DES"].ToString();

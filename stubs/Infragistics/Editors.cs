@@ -345,16 +345,14 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        /// <summary>Escribir el texto elige el elemento con ese DisplayText (o ese DataValue).</summary>
+        /// <summary>Escribir el texto elige el elemento con ese DisplayText.</summary>
         public override string Text
         {
             get => _combo.Text;
             set
             {
                 var texto = value ?? "";
-                var indice = Indice(i => string.Equals(i.DisplayText, texto, StringComparison.OrdinalIgnoreCase));
-                if (indice < 0 && texto.Length > 0) indice = Indice(i => i.TieneValor(texto));
-                Elegir(indice, texto);
+                Elegir(Indice(i => string.Equals(i.DisplayText, texto, StringComparison.OrdinalIgnoreCase)), texto);
             }
         }
 

@@ -834,6 +834,15 @@ namespace Infragistics.Win.UltraWinGrid
         public ColumnStyle Style { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
         public object Tag { get; set; }
+        public IValueList ValueList { get; set; }
+
+        /// <summary>El área de la celda en la grilla.</summary>
+        public UIElement GetUIElement()
+        {
+            var vista = Row.Grid.Vista;
+            var columna = Row.Grid.IndiceVista(Column);
+            return columna < 0 || Row.Index < 0 ? null : new UIElement(vista.GetCellDisplayRectangle(columna, Row.Index, false));
+        }
 
         private bool Enlazada => Row.Fila.Table.Columns.Contains(Column.Key);
 
