@@ -41,11 +41,15 @@ cargar_db() {
     fi
 }
 
+# Sin pantalla, un Xvfb propio en :99 (un bloqueo que dejó un Xvfb ya terminado se borra).
 pantalla() {
     if [ -z "${DISPLAY:-}" ]; then
         export DISPLAY=:99
-        pgrep -f "Xvfb :99" >/dev/null || (setsid Xvfb :99 -screen 0 1366x768x24 </dev/null >/dev/null 2>&1 &)
-        sleep 1
+        if ! pgrep -f "Xvfb :99" >/dev/null; then
+            rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
+            (setsid Xvfb :99 -screen 0 1366x768x24 </dev/null >/dev/null 2>&1 &)
+            sleep 1
+        fi
     fi
 }
 
