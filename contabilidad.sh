@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$(readlink -f "$0")")"
 
-PUERTO=3307
+PUERTO=$(grep -o "Port=[0-9]*" inicio/App.config | cut -d= -f2)
 DATOS="$PWD/.datos/mariadb"
 SOCKET="$DATOS/mysqld.sock"
 BASE=contabilidad
