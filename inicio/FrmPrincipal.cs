@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using MdlContabilidad.Movimientos;
 using MdlContabilidad.Parametros;
 
 namespace Contabilidad
@@ -28,6 +29,16 @@ namespace Contabilidad
                 () => new CON_TAsiento(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
             Agregar(_parametros, "Parámetros contables",
                 () => new CON_Param(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_parametros, "Tipos de documentos",
+                () => new CON_TDocumentos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_parametros, "Clasificaciones",
+                () => new CON_Clasif(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_parametros, "Relación cuentas y costos",
+                () => new CON_RCtaCos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_parametros, "Consecutivos",
+                () => new CON_Consec(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_movimientos, "Centros de costo",
+                () => new CON_Costos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion, datos.gu_mo_eli_proc));
             MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));
             Controls.Add(MainMenuStrip);
         }

@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTabControl;
-using MdlContabilidad.Busquedas;
 using MdlContabilidad.Parametros;
 using Xunit;
 
@@ -103,14 +102,7 @@ namespace Contabilidad.Tests
                 var descripcion = C<UltraTextEditor>(forma, "_txtDesCtaPer");
                 descripcion.Controls.OfType<Button>().Single().PerformClick();
                 Application.DoEvents();
-                var busqueda = p.Principal.MdiChildren.OfType<SegurosBusqueda>().Single();
-                C<UltraTextEditor>(busqueda, "txt_buscar").Text = "32";
-                C<Button>(busqueda, "bton_buscar").PerformClick();
-                Application.DoEvents();
-                Assert.Equal(1, busqueda.sp_bus.Rows.Count);
-                busqueda.sp_bus.Rows[0].Selected = true;
-                C<Button>(busqueda, "bton_seleccionar").PerformClick();
-                Application.DoEvents();
+                p.Elegir("32");
                 Assert.Equal("PERDIDA DEL EJERCICIO", descripcion.Text);
                 Assert.Equal("32", C<UltraMaskedEdit>(forma, "_txtCodCtaPer").Value);
                 Pantallas.Boton(forma, "Guardar");

@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using MdlContabilidad.Busquedas;
 using MySqlConnector;
 using Xunit;
 
@@ -63,6 +64,28 @@ namespace Contabilidad.Tests
             vista.EditingControl.Text = texto;
             vista.NotifyCurrentCellDirty(true);
             vista.EndEdit();
+            Application.DoEvents();
+        }
+
+        /// <summary>Pulsa el botón de una celda, como un clic sobre ella.</summary>
+        public static void PulsarCelda(UltraGrid grid, int fila, string columna)
+        {
+            var vista = grid.Controls.OfType<DataGridView>().Single();
+            vista.CurrentCell = vista.Rows[fila].Cells[columna];
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(vista, new object[] { new DataGridViewCellEventArgs(vista.Columns[columna].Index, fila) });
+            Application.DoEvents();
+        }
+
+        /// <summary>En el diálogo de búsqueda abierto, busca el texto y acepta la primera fila.</summary>
+        public void Elegir(string texto)
+        {
+            var busqueda = Principal.MdiChildren.OfType<SegurosBusqueda>().Last();
+            Campo<Control>(busqueda, "txt_buscar").Text = texto;
+            Campo<Button>(busqueda, "bton_buscar").PerformClick();
+            Application.DoEvents();
+            busqueda.sp_bus.Rows[0].Selected = true;
+            Campo<Button>(busqueda, "bton_seleccionar").PerformClick();
             Application.DoEvents();
         }
 

@@ -86,11 +86,11 @@ namespace Utilidad_Base
         public bool BotonHabilitado(AccionEnum accion) => _botones.TryGetValue(Boton(accion), out var b) && b.Enabled;
 
         /// <summary>
-        /// Deja la pantalla en el estado de la acción: al editar (Nuevo, Modificar) se habilitan Guardar y
+        /// Deja la pantalla en el estado de la acción: al editar (Nuevo, Modificar, Guardar) se habilitan Guardar y
         /// los controles; con un registro a la vista (Buscar, Consultar) se habilitan Nuevo, Modificar,
         /// Eliminar e Imprimir y se bloquean los controles; al iniciar o limpiar, solo Nuevo y Buscar.
-        /// En una pantalla SoloGrid la grilla es el área de edición: Nuevo, Modificar y Eliminar quedan
-        /// habilitados y los controles no se tocan.
+        /// En una pantalla SoloGrid la grilla es el área de edición: Nuevo y Modificar quedan habilitados
+        /// (también Eliminar fuera de la edición) y los controles no se tocan.
         /// </summary>
         public void AccionesBloqueo(Control.ControlCollection controls, AccionEnum accion)
         {
@@ -103,7 +103,7 @@ namespace Utilidad_Base
             Habilitar("Nuevo", !editando || SoloGrid);
             Habilitar("Guardar", editando);
             Habilitar("Modificar", conRegistro || SoloGrid);
-            Habilitar("Eliminar", conRegistro || SoloGrid);
+            Habilitar("Eliminar", conRegistro || SoloGrid && !editando);
             Habilitar("Buscar", !editando);
             Habilitar("Imprimir", conRegistro);
             Habilitar("Limpiar", true);
@@ -117,11 +117,11 @@ namespace Utilidad_Base
             {
                 case AccionEnum.Nuevo: case AccionEnum.NUEVO: case AccionEnum.New: case AccionEnum.Agregar:
                 case AccionEnum.Insertar: case AccionEnum.Modificar: case AccionEnum.MODIFICAR: case AccionEnum.Edit:
-                case AccionEnum.Editar: case AccionEnum.EDITAR: case AccionEnum.ACTUALIZAR: case AccionEnum.PRESIONADO:
+                case AccionEnum.Editar: case AccionEnum.EDITAR: case AccionEnum.PRESIONADO: case AccionEnum.Guardar:
                     return 1;
                 case AccionEnum.Buscar: case AccionEnum.BUSCAR: case AccionEnum.Consultar: case AccionEnum.CONSULTAR:
                 case AccionEnum.CARGAR: case AccionEnum.Leer: case AccionEnum.Listar: case AccionEnum.SeleccionarGrid:
-                case AccionEnum.PrimerRegistro:
+                case AccionEnum.PrimerRegistro: case AccionEnum.ACTUALIZAR: case AccionEnum.APAGAR:
                     return 2;
                 default:
                     return 0;
@@ -147,6 +147,26 @@ namespace Utilidad_Base
                         break;
                     default:
                         Bloquear(control.Controls, editable);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>Vacía los controles de edición; con recursivo, también los de los contenedores.</summary>
+        public void LimpiarControlesEditables(Control.ControlCollection controls, bool recursivo)
+        {
+            foreach (Control control in controls)
+            {
+                switch (control)
+                {
+                    case UltraNumericEditor numero: numero.ResetValue(); break;
+                    case UltraComboEditor combo: combo.Value = null; break;
+                    case UltraCombo combo: combo.Value = null; break;
+                    case UltraMaskedEdit mascara: mascara.Value = null; break;
+                    case UltraTextEditor _: case TextBoxBase _: control.Text = ""; break;
+                    case CheckBox casilla: casilla.Checked = false; break;
+                    default:
+                        if (recursivo) LimpiarControlesEditables(control.Controls, true);
                         break;
                 }
             }

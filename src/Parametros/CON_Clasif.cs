@@ -278,6 +278,7 @@ namespace MdlContabilidad.Parametros
             
             foreach (DataRow row in source.Tables[0].Rows)
             {
+                if (row.RowState == DataRowState.Deleted) continue;
                 // ImportRow copies the grid row's values by column name; the payload columns (CIA,
                 // SUC, COD...) are then set explicitly from the source row by position, so the
                 // grid's first four columns must stay in the order code, description, order,

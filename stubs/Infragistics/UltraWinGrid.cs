@@ -191,8 +191,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal void AgregarColumna(UltraGridColumn columna)
         {
             var tipo = Tabla.Columns[columna.Key]?.DataType ?? columna.DataType;
-            var vista = tipo == typeof(bool) || columna.Style == ColumnStyle.CheckBox
-                ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
+            // Una columna con botón muestra su valor en el botón y avisa con ClickCellButton.
+            var vista = columna.Style == ColumnStyle.EditButton ? new DataGridViewButtonColumn()
+                : tipo == typeof(bool) || columna.Style == ColumnStyle.CheckBox ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
                 : new DataGridViewTextBoxColumn { MaxInputLength = columna.MaxLength > 0 ? columna.MaxLength : 32767 };
             vista.Name = columna.Key;
             vista.DataPropertyName = Tabla.Columns.Contains(columna.Key) ? columna.Key : null;
@@ -534,6 +535,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridOverride Override { get; } = new UltraGridOverride();
         public UltraGridLayout Layout { get; internal set; }
         public UltraGridCardSettings CardSettings { get; } = new UltraGridCardSettings();
+        public BandHeader Header { get; } = new BandHeader();
         public int ColHeaderLines { get; set; }
         public bool ColHeadersVisible { get; set; } = true;
         public string SummaryFooterCaption { get; set; }
@@ -553,6 +555,14 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (Layout.Grid.Vistas != null) Layout.Grid.Vistas.Sort = "";
         }
+    }
+
+    public class BandHeader
+    {
+        public Appearance Appearance { get; set; }
+        public string Caption { get; set; }
+        public EmbeddableEditorBase Editor { get; set; }
+        public TextOrientationInfo TextOrientation { get; set; }
     }
 
     public class UltraGridCardSettings
@@ -620,6 +630,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridColumn Column { get; }
         public Appearance Appearance { get; set; }
+        public EmbeddableEditorBase Editor { get; set; }
         public bool Fixed { get; set; }
 
         public string Caption
