@@ -12,6 +12,7 @@ using Infragistics.Shared;
 using Infragistics.Win.UltraWinSchedule;
 using Common;
 using Utilidad_Vo;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace MdlContabilidad.Movimientos
 {

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Utilidad_Base;
 using Utilidad_Vo;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace MdlContabilidad.Movimientos
 {

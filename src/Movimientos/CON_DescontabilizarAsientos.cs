@@ -92,13 +92,13 @@ namespace MdlContabilidad.Movimientos
         {
             try
             {
-                var ofrmBusqueda = new Common_UI.Busqueda.SegurosBusqueda(this);
+                var ofrmBusqueda = new MdlContabilidad.Busquedas.SegurosBusqueda(this);
                 if (WindowState == FormWindowState.Maximized) WindowState = FormWindowState.Normal;
                 ofrmBusqueda.MdiParent = MdiParent;
                 ofrmBusqueda.Dock = DockStyle.Bottom;
                 // Leer runs the search and extraer receives the chosen row; the search form is
                 // shown without a modal wait, so this form keeps running.
-                ofrmBusqueda.Buscar += Leer;
+                ofrmBusqueda.Buscar += Leer.Invoke;
                 ofrmBusqueda.Exportar += extraer;
                 ofrmBusqueda.sp_bus.InitializeLayout += sp_bus_InitializeLayout;
                 ofrmBusqueda.Procedimiento = "CON_ASI_DESCONTABILIZAR";
