@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using MdlContabilidad.Movimientos;
 using MdlContabilidad.Parametros;
 
 namespace Contabilidad
@@ -24,6 +25,12 @@ namespace Contabilidad
             _movimientos = Grupo("Movimientos");
             _integracion = Grupo("Integración");
             _automatizaciones = Grupo("Automatizaciones");
+            Agregar(_movimientos, "Plan de cuentas",
+                () => new CON_Cuentas(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_movimientos, "Clasificaciones por cuenta",
+                () => new CON_AsiClasificacion(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_movimientos, "Depurar estructura de cuentas",
+                () => new CON_DEPESTRUCCTA(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
             Agregar(_parametros, "Tipos de asientos",
                 () => new CON_TAsiento(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
             Agregar(_parametros, "Parámetros contables",

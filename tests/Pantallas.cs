@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using MdlContabilidad.Busquedas;
 using MySqlConnector;
 using Xunit;
 
@@ -66,6 +67,28 @@ namespace Contabilidad.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Pulsa el botón de una celda, como un clic sobre ella.</summary>
+        public static void PulsarCelda(UltraGrid grid, int fila, string columna)
+        {
+            var vista = grid.Controls.OfType<DataGridView>().Single();
+            vista.CurrentCell = vista.Rows[fila].Cells[columna];
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(vista, new object[] { new DataGridViewCellEventArgs(vista.Columns[columna].Index, fila) });
+            Application.DoEvents();
+        }
+
+        /// <summary>En el diálogo de búsqueda abierto, busca el texto y acepta la primera fila.</summary>
+        public void Elegir(string texto)
+        {
+            var busqueda = Principal.MdiChildren.OfType<SegurosBusqueda>().Last();
+            Campo<Control>(busqueda, "txt_buscar").Text = texto;
+            Campo<Button>(busqueda, "bton_buscar").PerformClick();
+            Application.DoEvents();
+            busqueda.sp_bus.Rows[0].Selected = true;
+            Campo<Button>(busqueda, "bton_seleccionar").PerformClick();
+            Application.DoEvents();
+        }
+
         /// <summary>La respuesta al próximo cuadro de mensaje; sin respuesta pedida se cierra con Cancel.</summary>
         public void Responder(DialogResult respuesta) => _respuestas.Enqueue(respuesta);
 
@@ -90,6 +113,17 @@ namespace Contabilidad.Tests
                 new MySqlDataAdapter(cmd).Fill(tabla);
                 return tabla;
             }
+        }
+
+        /// <summary>En una celda que se edita con un combo, abre el combo y elige la fila con ese texto.</summary>
+        public static void ElegirEnCelda(UltraGrid grid, int fila, string columna, string texto)
+        {
+            var vista = grid.Controls.OfType<DataGridView>().Single();
+            vista.CurrentCell = vista.Rows[fila].Cells[columna];
+            vista.BeginEdit(true);
+            Application.DoEvents();
+            grid.Controls.OfType<UltraCombo>().Single(c => c.Visible).Text = texto;
+            Application.DoEvents();
         }
 
         public void Dispose()

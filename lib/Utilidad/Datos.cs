@@ -38,10 +38,15 @@ namespace Utilidad
         }
     
 
-        /// <summary>Quita todas las filas de la grilla.</summary>
+        /// <summary>Quita todas las filas de la grilla; una grilla sin origen queda con una tabla vacía de las columnas de su banda.</summary>
         public static void LimpiarUltraGrid(UltraGrid grid)
         {
             foreach (var fila in grid.Rows.ToList()) fila.Delete();
+            if (grid.DataSource != null) return;
+            var tabla = new DataTable(grid.DisplayLayout.Bands[0].Key);
+            foreach (var columna in grid.DisplayLayout.Bands[0].Columns)
+                tabla.Columns.Add(columna.Key, columna.Style == Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox ? typeof(bool) : typeof(string));
+            grid.DataSource = tabla;
         }
 
         /// <summary>Agrega a la tabla una fila con los valores en el orden de sus columnas.</summary>
@@ -50,6 +55,14 @@ namespace Utilidad
             var fila = ds.Tables[table].NewRow();
             for (var i = 0; i < values.Length; i++) fila[i] = values[i] ?? DBNull.Value;
             ds.Tables[table].Rows.Add(fila);
+        }
+
+        /// <summary>Enlaza el combo a la tabla, con la columna que se ve y la del valor.</summary>
+        public static void CargarCombo(UltraCombo combo, DataTable table, string a, string displayMember, string valueMember)
+        {
+            combo.DisplayMember = displayMember;
+            combo.ValueMember = valueMember;
+            combo.DataSource = table;
         }
 
         /// <summary>La acción con que se graba una fila según su estado.</summary>

@@ -37,8 +37,9 @@ namespace Utilidad_Base
             progressBar = new DevExpress.XtraEditors.MarqueeProgressBarControl { Visible = false };
             progressPanel1 = new DevExpress.XtraWaitForm.ProgressPanel { Visible = false };
             SuspendLayout();
-            Controls.Add(progressPanel1);
+            frm_Base_Fill_Panel.Controls.Add(progressPanel1);
             Controls.Add(frm_Base_Fill_Panel);
+            Controls.Add(progressBar);
             Controls.Add(_frm_Base_Toolbars_Dock_Area_Left);
             Controls.Add(_frm_Base_Toolbars_Dock_Area_Right);
             Controls.Add(_frm_Base_Toolbars_Dock_Area_Top);

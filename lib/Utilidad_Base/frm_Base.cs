@@ -130,6 +130,12 @@ namespace Utilidad_Base
 
         private void Habilitar(string boton, bool habilitado) => _botones[boton].Enabled = habilitado;
 
+        /// <summary>Deshabilita (true) o habilita (false) el botón de la acción.</summary>
+        public void BloquearElBoton(AccionEnum accion, bool bloquear)
+        {
+            if (_botones.ContainsKey(Boton(accion))) Habilitar(Boton(accion), !bloquear);
+        }
+
         private static void Bloquear(Control.ControlCollection controls, bool editable)
         {
             foreach (Control control in controls)
@@ -147,6 +153,26 @@ namespace Utilidad_Base
                         break;
                     default:
                         Bloquear(control.Controls, editable);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>Vacía los controles de edición; con recursivo, también los de los contenedores.</summary>
+        public void LimpiarControlesEditables(Control.ControlCollection controls, bool recursivo)
+        {
+            foreach (Control control in controls)
+            {
+                switch (control)
+                {
+                    case UltraNumericEditor numero: numero.ResetValue(); break;
+                    case UltraComboEditor combo: combo.Value = null; break;
+                    case UltraCombo combo: combo.Value = null; break;
+                    case UltraMaskedEdit mascara: mascara.Value = null; break;
+                    case UltraTextEditor _: case TextBoxBase _: control.Text = ""; break;
+                    case CheckBox casilla: casilla.Checked = false; break;
+                    default:
+                        if (recursivo) LimpiarControlesEditables(control.Controls, true);
                         break;
                 }
             }

@@ -256,7 +256,7 @@ namespace MdlContabilidad.Movimientos
             // value text (cell 4) is empty.
             if (!_uwgValClas.DisplayLayout.Bands[0].Layout.Rows.Cast<UltraGridRow>()
                     .Where(t => t.Cells[0].Value.ToString() != "")
-                    .Where(t => Convert.ToBoolean(t.Cells[2].Value))
+                    .Where(t => Equals(t.Cells[2].Value, true))
                     .Any(t => t.Cells[4].Text.Equals(""))) return true;
             MessageBox.Show("Existen Clasificaciones Requeridas", "Atención");
             return false;
@@ -449,7 +449,7 @@ namespace MdlContabilidad.Movimientos
 
         private void uwg_valClas_ClickCellButton(object sender, CellEventArgs e)
         {
-            if (e.Cell.Column.Key.ToUpper() != "VALOR") return;
+            if (e.Cell.Column.Key.ToUpper() != "VCLA_DES") return;
             if (BotonHabilitado(AccionEnum.CONSULTAR)) return;
 
             // Codigo
@@ -650,7 +650,7 @@ namespace MdlContabilidad.Movimientos
         private void cmbClasificacion_ValueChanged(object sender, EventArgs e)
         {
             var row = _uwgValClas.ActiveRow;
-            var value = row.Cells["ACLA_TCLA"].Value.ToString();
+            var value = Convert.ToString(cmbClasificacion.Value);
             DataTable dtbl = (DataTable) _uwgValClas.DataSource;
             // The value goes into the filter expression unescaped, so a quote in a code breaks the
             // Select.
@@ -813,8 +813,8 @@ namespace MdlContabilidad.Movimientos
                 Recogerdatos();
                 Recogerdatos2();
                 _ds = _grabar(_ds);
-                mensaje("Registro Guardado");
                 metLimpiarFormaBase();
+                mensaje("Registro Guardado");
                 panel1.Visible = false;
             }
             catch (Exception ex)
@@ -1097,8 +1097,8 @@ namespace MdlContabilidad.Movimientos
                 if (_numBus == 3)
                 {
                     // Clasificaciones
-                    _uwgValClas.ActiveRow.Cells["CODIGO"].Value = Convert.ToString(ds.Tables[0].Rows[0][0]);
-                    _uwgValClas.ActiveRow.Cells["VALOR"].Value = Convert.ToString(ds.Tables[0].Rows[0][1]);
+                    _uwgValClas.ActiveRow.Cells["ACLA_VCLA"].Value = Convert.ToString(ds.Tables[0].Rows[0][0]);
+                    _uwgValClas.ActiveRow.Cells["VCLA_DES"].Value = Convert.ToString(ds.Tables[0].Rows[0][1]);
                     // A row without a tag becomes NUEVO and a loaded row marked INICIALIZAR
                     // becomes MODIFICAR; Recogerdatos2 sends only tagged rows.
                     if (_uwgValClas.ActiveRow.Tag == null)
@@ -1191,6 +1191,7 @@ namespace MdlContabilidad.Movimientos
                 {
                     if (numBus == 2)
                     {
+                        _txtCtaCodMaskI.Tag = "MODIFICAR";
                         _numNivelCuenta = Convert.ToInt16(fila["CXA_NUMNIVEL"].ToString());
                         _txtCtaCodMaskI.Text = fila["CXA_CODIGO"].ToString();
                         _txtCtaDes.Text = fila["CXA_DES"].ToString();
@@ -1199,7 +1200,6 @@ namespace MdlContabilidad.Movimientos
                         _cboCtaNiv.Value = fila["CXA_NIVEL"];
                         _checkBloqueado.Checked = Convert.ToBoolean(fila["CXA_LIBRE"].ToString());
                         _checkCostos.Checked = Convert.ToBoolean(fila["CXA_MANEJAGAS"].ToString());
-                        _txtCtaCodMaskI.Tag = "MODIFICAR";
                         _txtCtaDesMad.Text = fila["DES_MADRE"].ToString();
                     }
                     if (numBus == 1)

@@ -224,6 +224,15 @@ namespace Infragistics.Win.UltraWinGrid
         public event EventHandler AfterCloseUp;
         public event EditorButtonEventHandler EditorButtonClick;
 
+        /// <summary>Pone el valor sin avisar con ValueChanged (la grilla, al editar una celda con el combo).</summary>
+        internal void PonerValor(object valor)
+        {
+            var fila = FilaDeValor(valor);
+            _valor = valor;
+            _ultimo = fila != null ? ValorDe(fila) : valor;
+            Mostrar(fila);
+        }
+
         /// <summary>Otro origen o otras columnas: se busca de nuevo la fila del valor.</summary>
         internal override void MiembrosCambiados() => Mostrar(FilaDeValor(_valor));
 

@@ -30,6 +30,7 @@ namespace Infragistics.Win.UltraWinDataSource
     public class UltraDataBand
     {
         public string Key { get; set; } = "Band 0";
+        public DefaultableBoolean AllowAdd { get; set; }
         public UltraDataColumnsCollection Columns { get; } = new UltraDataColumnsCollection();
     }
 

@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinDataSource;
+using Infragistics.Win.UltraWinMaskedEdit;
 
 namespace Infragistics.Win.UltraWinGrid
 {
@@ -191,8 +192,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal void AgregarColumna(UltraGridColumn columna)
         {
             var tipo = Tabla.Columns[columna.Key]?.DataType ?? columna.DataType;
-            var vista = tipo == typeof(bool) || columna.Style == ColumnStyle.CheckBox
-                ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
+            // Una columna con botón muestra su valor en el botón y avisa con ClickCellButton.
+            var vista = columna.Style == ColumnStyle.EditButton || columna.ButtonDisplayStyle == ButtonDisplayStyle.Always ? new DataGridViewButtonColumn()
+                : tipo == typeof(bool) || columna.Style == ColumnStyle.CheckBox ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
                 : new DataGridViewTextBoxColumn { MaxInputLength = columna.MaxLength > 0 ? columna.MaxLength : 32767 };
             vista.Name = columna.Key;
             vista.DataPropertyName = Tabla.Columns.Contains(columna.Key) ? columna.Key : null;
@@ -201,7 +203,12 @@ namespace Infragistics.Win.UltraWinGrid
             columna.Aplicar();
         }
 
-        private void CambioDeDatos(object sender, ListChangedEventArgs e) => MostrarResumenes();
+        /// <summary>Una columna quitada de la tabla deja también la banda; otro cambio rehace los totales.</summary>
+        private void CambioDeDatos(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorDeleted) DataBind();
+            else MostrarResumenes();
+        }
 
         /// <summary>Los totales de la banda, al pie de la grilla.</summary>
         internal void MostrarResumenes()
@@ -331,6 +338,20 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Cancel = salida.Cancel;
             };
             Vista.SelectionChanged += (s, e) => AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs());
+            Vista.CellBeginEdit += (s, e) =>
+            {
+                var combo = ComboDe(Columna(e.ColumnIndex));
+                if (e.Cancel || combo == null) return;
+                e.Cancel = true;
+                AbrirCombo(combo, Rows[e.RowIndex].Cells[Columna(e.ColumnIndex).Key], Vista.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false));
+            };
+            Vista.CellFormatting += (s, e) =>
+            {
+                var fila = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : ComboDe(Columna(e.ColumnIndex))?.FilaDeValor(e.Value);
+                if (fila == null) return;
+                e.Value = ComboDe(Columna(e.ColumnIndex)).TextoDe(fila);
+                e.FormattingApplied = true;
+            };
             Vista.ColumnHeaderMouseClick += (s, e) =>
             {
                 var tipo = DisplayLayout.Bands[0].Override.SelectTypeCol != SelectType.Default
@@ -342,6 +363,47 @@ namespace Infragistics.Win.UltraWinGrid
                 BeforeSelectChange?.Invoke(this, new BeforeSelectChangeEventArgs(Selected));
                 AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs());
             };
+        }
+
+        private UltraCombo _combo;
+        private UltraGridCell _celdaCombo;
+
+        /// <summary>El combo con que se editan las celdas de la columna (su EditorComponent o EditorControl), o null.</summary>
+        private static UltraCombo ComboDe(UltraGridColumn columna) =>
+            columna.EditorComponent as UltraCombo ?? columna.EditorControl as UltraCombo;
+
+        /// <summary>
+        /// Una celda cuya columna se edita con un UltraCombo se edita con ese combo, puesto sobre la celda con
+        /// el valor de ella: lo que se elige (con el ValueChanged del combo) pasa a la celda, que muestra el
+        /// texto de la fila elegida. El combo se esconde al salir de él.
+        /// </summary>
+        private void AbrirCombo(UltraCombo combo, UltraGridCell celda, Rectangle area)
+        {
+            _celdaCombo = null;
+            combo.PonerValor(celda.Value == DBNull.Value ? null : celda.Value);
+            if (combo.Parent != this) Controls.Add(combo);
+            combo.ValueChanged -= ComboElegido;
+            combo.ValueChanged += ComboElegido;
+            combo.Leave -= ComboDejado;
+            combo.Leave += ComboDejado;
+            _combo = combo;
+            _celdaCombo = celda;
+            combo.Bounds = area;
+            combo.Visible = true;
+            combo.BringToFront();
+            combo.Focus();
+        }
+
+        private void ComboElegido(object sender, EventArgs e)
+        {
+            if (_celdaCombo != null && sender == _combo) _celdaCombo.Value = _combo.Value;
+        }
+
+        private void ComboDejado(object sender, EventArgs e)
+        {
+            if (sender != _combo) return;
+            _celdaCombo = null;
+            _combo.Visible = false;
         }
 
         private void CambioDeCelda(object sender, EventArgs e)
@@ -420,6 +482,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance Appearance { get; set; } = new Appearance();
         public Appearance CaptionAppearance { get; set; } = new Appearance();
         public AutoFitStyle AutoFitStyle { get; set; }
+        public UIElementBorderStyle BorderStyle { get; set; }
         public DefaultableBoolean CaptionVisible { get; set; }
         public ColScrollRegionsCollection ColScrollRegions { get; } = new ColScrollRegionsCollection();
         public GroupByBox GroupByBox { get; } = new GroupByBox();
@@ -447,6 +510,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance Appearance { get; set; }
         public Appearance BandLabelAppearance { get; set; }
         public Appearance PromptAppearance { get; set; }
+        public UIElementBorderStyle BorderStyle { get; set; }
         public bool Hidden { get; set; }
     }
 
@@ -456,7 +520,10 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean AllowDelete { get; set; }
         public DefaultableBoolean AllowUpdate { get; set; }
         public AllowColSizing AllowColSizing { get; set; }
+        public UIElementBorderStyle BorderStyleCell { get; set; }
+        public UIElementBorderStyle BorderStyleRow { get; set; }
         public CellClickAction CellClickAction { get; set; }
+        public HeaderStyle HeaderStyle { get; set; }
         public SelectType SelectTypeCol { get; set; }
         public SelectType SelectTypeRow { get; set; }
         public HeaderClickAction HeaderClickAction { get; set; }
@@ -620,6 +687,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridColumn Column { get; }
         public Appearance Appearance { get; set; }
+        public EmbeddableEditorBase Editor { get; set; }
         public bool Fixed { get; set; }
 
         public string Caption
@@ -654,6 +722,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int Index => Band?.Columns.ToList().IndexOf(this) ?? -1;
         public Type DataType { get; set; } = typeof(string);
         public string MaskInput { get; set; }
+        public MaskMode MaskDisplayMode { get; set; }
         public int MaxLength { get; set; }
         public char PromptChar { get; set; } = '_';
         public CharacterCasing CharacterCasing { get; set; }

@@ -1,0 +1,18 @@
+// Recursos del módulo: imágenes en blanco en lugar de los iconos originales, que no están en el primer commit.
+namespace MdlContabilidad.Properties
+{
+    using System.Globalization;
+    using System.Resources;
+
+    internal class Resources
+    {
+        private static ResourceManager resourceMan;
+
+        internal static ResourceManager ResourceManager =>
+            resourceMan ?? (resourceMan = new ResourceManager("MdlContabilidad.Properties.Resources", typeof(Resources).Assembly));
+
+        internal static CultureInfo Culture { get; set; }
+
+        internal static System.Drawing.Bitmap sign_2_add => (System.Drawing.Bitmap)ResourceManager.GetObject("sign_2_add", Culture);
+    }
+}
