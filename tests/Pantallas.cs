@@ -115,6 +115,17 @@ namespace Contabilidad.Tests
             }
         }
 
+        /// <summary>En una celda que se edita con un combo, abre el combo y elige la fila con ese texto.</summary>
+        public static void ElegirEnCelda(UltraGrid grid, int fila, string columna, string texto)
+        {
+            var vista = grid.Controls.OfType<DataGridView>().Single();
+            vista.CurrentCell = vista.Rows[fila].Cells[columna];
+            vista.BeginEdit(true);
+            Application.DoEvents();
+            grid.Controls.OfType<UltraCombo>().Single(c => c.Visible).Text = texto;
+            Application.DoEvents();
+        }
+
         public void Dispose()
         {
             _reloj.Stop();

@@ -130,6 +130,12 @@ namespace Utilidad_Base
 
         private void Habilitar(string boton, bool habilitado) => _botones[boton].Enabled = habilitado;
 
+        /// <summary>Deshabilita (true) o habilita (false) el botón de la acción.</summary>
+        public void BloquearElBoton(AccionEnum accion, bool bloquear)
+        {
+            if (_botones.ContainsKey(Boton(accion))) Habilitar(Boton(accion), !bloquear);
+        }
+
         private static void Bloquear(Control.ControlCollection controls, bool editable)
         {
             foreach (Control control in controls)
