@@ -25,6 +25,8 @@ namespace Contabilidad
                 Nombresuc = ajustes["NombreSucursal"],
                 Usuario = ajustes["Usuario"]
             };
+            // Los archivos digitales están en la misma base.
+            Utilidad.VariablesGlobales.BaseArchivoDigital = "Contabilidad";
         }
 
         public Acceso Acceso { get; }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using MdlContabilidad.Movimientos;
 using MdlContabilidad.Parametros;
 
 namespace Contabilidad
@@ -28,6 +29,8 @@ namespace Contabilidad
                 () => new CON_TAsiento(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
             Agregar(_parametros, "Parámetros contables",
                 () => new CON_Param(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_movimientos, "Asientos contables",
+                () => new CON_Asiento(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
             MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));
             Controls.Add(MainMenuStrip);
         }

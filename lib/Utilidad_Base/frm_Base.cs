@@ -152,6 +152,30 @@ namespace Utilidad_Base
             }
         }
 
+        /// <summary>Vacía los controles editables (textos, combos, fechas, casillas); con grillas, también sus filas.</summary>
+        public void LimpiarControlesEditables(Control.ControlCollection controls, bool grillas)
+        {
+            foreach (Control control in controls)
+            {
+                switch (control)
+                {
+                    case UltraGrid grid:
+                        if (grillas) Utilidad.Datos.LimpiarUltraGrid(grid);
+                        break;
+                    case UltraCombo combo: combo.Value = null; break;
+                    case UltraNumericEditor numero: numero.Value = 0; break;
+                    case UltraDateTimeEditor fecha: fecha.Value = null; break;
+                    case CheckBox casilla: casilla.Checked = false; break;
+                    case UltraTextEditor _: case UltraMaskedEdit _: case TextBoxBase _: case UltraComboEditor _:
+                        control.ResetText();
+                        break;
+                    default:
+                        LimpiarControlesEditables(control.Controls, grillas);
+                        break;
+                }
+            }
+        }
+
         public void mensaje(string texto) => stb_mensages.Text = texto;
         public void Mensaje(string texto) => mensaje(texto);
 

@@ -6,6 +6,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinCalcManager;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win;
 using MdlContabilidad.Clases;
 using Utilidad_Vo;

@@ -5,6 +5,7 @@ using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using MdlContabilidad.Clases;
 using MdlContabilidad.Busquedas;
 using Utilidad;
