@@ -66,6 +66,22 @@ namespace Contabilidad.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Un clic en la fila de plantilla de la grilla: agrega una fila y edita su primera celda.</summary>
+        public static void NuevaFila(UltraGrid grid)
+        {
+            Application.DoEvents();
+            grid.Controls.OfType<Button>().Single(b => b.Name == "btnAgregarFila").PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Pulsa Enter en la grilla.</summary>
+        public static void Enter(UltraGrid grid)
+        {
+            var vista = grid.Controls.OfType<DataGridView>().Single();
+            vista.GetType().GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vista, new object[] { Keys.Enter });
+            Application.DoEvents();
+        }
+
         /// <summary>La respuesta al próximo cuadro de mensaje; sin respuesta pedida se cierra con Cancel.</summary>
         public void Responder(DialogResult respuesta) => _respuestas.Enqueue(respuesta);
 

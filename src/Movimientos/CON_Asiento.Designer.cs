@@ -174,21 +174,20 @@ namespace MdlContabilidad.Movimientos
             this.txtDecimal.Name = "txtDecimal";
             this.txtDecimal.Visible = false;
             var bandaDetalle = new Infragistics.Win.UltraWinGrid.UltraGridBand("CON_MOV_AME", -1);
-            var columnaCuenta = new Infragistics.Win.UltraWinGrid.UltraGridColumn("CUENTA");
-            columnaCuenta.EditorComponent = this.colDropDown;
-            columnaCuenta.Width = 120;
-            var columnaNombre = new Infragistics.Win.UltraWinGrid.UltraGridColumn("NOMBRE");
-            columnaNombre.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
-            columnaNombre.Width = 220;
-            var columnaDocumento = new Infragistics.Win.UltraWinGrid.UltraGridColumn("DOCUMENTO");
-            columnaDocumento.EditorComponent = this.cbo_documento1;
-            var columnaConcepto = new Infragistics.Win.UltraWinGrid.UltraGridColumn("CONCEPTO");
-            columnaConcepto.Width = 220;
-            var columnaDebito = new Infragistics.Win.UltraWinGrid.UltraGridColumn("DEBITO");
-            columnaDebito.Format = "#,##0.00";
-            var columnaCredito = new Infragistics.Win.UltraWinGrid.UltraGridColumn("CREDITO");
-            columnaCredito.Format = "#,##0.00";
-            bandaDetalle.Columns.AddRange(new object[] { columnaCuenta, columnaNombre, columnaDocumento, columnaConcepto, columnaDebito, columnaCredito });
+            var columnas = new[] { "CUENTA", "NOMBRE", "COSTO", "DOCUMENTO", "DEBITO", "CREDITO", "N° DOCUMENTO", "CONCEPTO" };
+            var anchos = new[] { 90, 180, 120, 120, 90, 90, 90, 200 };
+            for (var i = 0; i < columnas.Length; i++)
+            {
+                var columna = new Infragistics.Win.UltraWinGrid.UltraGridColumn(columnas[i]);
+                columna.Header.VisiblePosition = i;
+                columna.Width = anchos[i];
+                bandaDetalle.Columns.AddRange(new object[] { columna });
+            }
+            bandaDetalle.Columns["CUENTA"].EditorComponent = this.colDropDown;
+            bandaDetalle.Columns["NOMBRE"].CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
+            bandaDetalle.Columns["DOCUMENTO"].EditorComponent = this.cbo_documento1;
+            bandaDetalle.Columns["DEBITO"].Format = "#,##0.00";
+            bandaDetalle.Columns["CREDITO"].Format = "#,##0.00";
             this.ugDetalleAsiento.DisplayLayout.BandsSerializer.Add(bandaDetalle);
             this.ugDetalleAsiento.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.TemplateOnBottom;
             this.ugDetalleAsiento.Name = "ugDetalleAsiento";
@@ -253,7 +252,7 @@ namespace MdlContabilidad.Movimientos
             //
             // CON_Asiento
             //
-            this.ClientSize = new System.Drawing.Size(1000, 560);
+            this.ClientSize = new System.Drawing.Size(1040, 560);
             this.Name = "CON_Asiento";
             this.Text = "Asientos contables";
             ((System.ComponentModel.ISupportInitialize)(this.ugDetalleAsiento)).EndInit();

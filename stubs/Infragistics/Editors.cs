@@ -48,8 +48,15 @@ namespace Infragistics.Win.UltraWinEditors
             _avisar = avisar;
         }
 
+        /// <summary>Los botones agregados, para quien los muestre en otro lugar (la celda de una grilla).</summary>
+        internal readonly List<EditorButtonBase> Botones = new List<EditorButtonBase>();
+
+        /// <summary>Avisa del clic en el botón como si se hubiera pulsado en el editor.</summary>
+        internal void Pulsar(EditorButtonBase button) => _avisar(button);
+
         public void Add(EditorButtonBase button)
         {
+            Botones.Add(button);
             var boton = new Button { Dock = DockStyle.Right, Width = 22, TabStop = false };
             // Mono no dibuja el texto de un botón tan chico: se dibuja aquí.
             boton.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, "...", boton.Font, boton.ClientRectangle, boton.ForeColor,

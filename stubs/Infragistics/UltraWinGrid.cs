@@ -103,9 +103,15 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>Base de la grilla: el origen de datos, la disposición y las filas.</summary>
     public class UltraGridBase : Control, ISupportInitialize
     {
-        protected internal readonly DataGridView Vista = new DataGridView();
+        protected internal readonly DataGridView Vista = new VistaGrilla();
         private readonly Dictionary<DataRow, UltraGridRow> _filas = new Dictionary<DataRow, UltraGridRow>();
         private readonly Label _pie = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleRight };
+        // La fila de plantilla (AllowAddNew): un clic agrega una fila nueva al final.
+        private readonly Button _plantilla = new Button
+        {
+            Name = "btnAgregarFila", Text = "Haga clic aquí para agregar una fila", Dock = DockStyle.Bottom, Height = 22,
+            FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleLeft, Visible = false, TabStop = false
+        };
         private object _dataSource;
         private bool _iniciando;
 
@@ -131,7 +137,14 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             };
             Vista.Leave += (s, e) => UpdateData();
+            Vista.CellValueChanged += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && e.RowIndex < Rows.Count) Rows[e.RowIndex].SinCambios = false;
+            };
+            Vista.Paint += (s, e) => _plantilla.Visible = PermiteAgregar();
+            _plantilla.Click += (s, e) => AgregarDePlantilla();
             Controls.Add(Vista);
+            Controls.Add(_plantilla);
             Controls.Add(_pie);
         }
 
@@ -235,7 +248,50 @@ namespace Infragistics.Win.UltraWinGrid
             if (Vista.IsCurrentCellInEditMode) Vista.EndEdit();
             if (Vista.BindingContext != null && Vistas != null)
                 Vista.BindingContext[Vistas].EndCurrentEdit();
+            DescartarSinCambios(null);
         }
+
+        /// <summary>
+        /// Quita las filas agregadas (AddNew o plantilla) que nadie llenó, salvo la dada: como la grilla, que
+        /// cancela una fila nueva que deja sin cambios.
+        /// </summary>
+        internal void DescartarSinCambios(UltraGridRow salvo)
+        {
+            if (Tabla == null) return;
+            foreach (var fila in _filas.Values.Where(f => f.SinCambios && f != salvo).ToList())
+            {
+                _filas.Remove(fila.Fila);
+                if (fila.Fila.RowState != DataRowState.Detached) Tabla.Rows.Remove(fila.Fila);
+            }
+        }
+
+        /// <summary>Si la grilla ofrece la fila de plantilla: AllowAddNew (de la banda o de la grilla) y se puede editar.</summary>
+        private bool PermiteAgregar()
+        {
+            var banda = DisplayLayout.Bands[0];
+            var agregar = banda.Override.AllowAddNew != AllowAddNew.Default ? banda.Override.AllowAddNew : DisplayLayout.Override.AllowAddNew;
+            var permitir = banda.Override.AllowUpdate != DefaultableBoolean.Default ? banda.Override.AllowUpdate : DisplayLayout.Override.AllowUpdate;
+            return Tabla != null && Enabled && agregar != AllowAddNew.Default && agregar != AllowAddNew.No && permitir != DefaultableBoolean.False;
+        }
+
+        /// <summary>La fila de plantilla pasa a ser una fila: se agrega al final, se inicia (InitializeTemplateAddRow) y se edita su primera celda.</summary>
+        internal UltraGridRow AgregarDePlantilla()
+        {
+            if (!PermiteAgregar()) return null;
+            UpdateData();
+            var fila = Tabla.NewRow();
+            Tabla.Rows.Add(fila);
+            var nueva = Fila(fila);
+            IniciarPlantilla(nueva);
+            nueva.SinCambios = true;
+            var celda = nueva.Cells.FirstOrDefault(c => !c.Column.Hidden && Editable(c) && IndiceVista(c.Column) >= 0);
+            Activar(nueva, celda?.Column);
+            Vista.Focus();
+            if (celda != null) Vista.BeginEdit(true);
+            return nueva;
+        }
+
+        internal virtual void IniciarPlantilla(UltraGridRow fila) { }
 
         public void BeginUpdate() => Vista.SuspendLayout();
         public void EndUpdate() => Vista.ResumeLayout();
@@ -261,6 +317,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal void Activar(UltraGridRow fila, UltraGridColumn columna)
         {
+            DescartarSinCambios(fila);
             if (fila == null || fila.Index < 0 || fila.Index >= Vista.Rows.Count)
             {
                 Vista.CurrentCell = null;
@@ -287,9 +344,47 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGrid : UltraGridBase
     {
+        // La lista que se abre bajo la celda que se edita, y los botones del editor de su columna.
+        private readonly Form _lista = new VentanaLista { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual };
+        private readonly ListBox _elementos = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
+        private readonly List<Button> _botonesCelda = new List<Button>();
+
         public UltraGrid()
         {
             Selected = new Selected(this);
+            // Enter pasa a la fila lo que se escribe y llega como tecla a la grilla (KeyPress), sin bajar de fila.
+            ((VistaGrilla)Vista).AlEnter = () =>
+            {
+                if (Vista.IsCurrentCellInEditMode) Vista.EndEdit();
+                OnKeyPress(new KeyPressEventArgs('\r'));
+                return true;
+            };
+            _lista.Controls.Add(_elementos);
+            _elementos.Click += (s, e) => ElegirDeLista();
+            Vista.CellFormatting += (s, e) =>
+            {
+                var lista = ListaDe(e.RowIndex, e.ColumnIndex);
+                var fila = lista?.FilaDeValor(e.Value);
+                if (fila == null) return;
+                e.Value = lista.TextoDe(fila);
+                e.FormattingApplied = true;
+            };
+            Vista.CellParsing += (s, e) =>
+            {
+                var lista = ListaDe(e.RowIndex, e.ColumnIndex);
+                if (lista == null) return;
+                var texto = Convert.ToString(e.Value) ?? "";
+                var fila = lista.FilaDeTexto(texto) ?? lista.FilaDeValor(texto);
+                var estilo = Estilo(Rows[e.RowIndex].Cells[Columna(e.ColumnIndex).Key]);
+                if (fila != null) e.Value = lista.ValorDe(fila);
+                else if (texto.Length > 0 && (estilo == ColumnStyle.DropDownList || estilo == ColumnStyle.DropDownValidate))
+                    e.Value = Rows[e.RowIndex].Cells[Columna(e.ColumnIndex).Key].Value;
+                else return;
+                e.ParsingApplied = true;
+            };
+            Vista.EditingControlShowing += (s, e) => MostrarAyudasDeCelda(e.Control);
+            Vista.CellEndEdit += (s, e) => QuitarAyudasDeCelda();
+            Vista.DataError += (s, e) => e.ThrowException = false;
             // CellChange a cada cambio del texto que se edita, o al marcar una casilla.
             Vista.EditingControlShowing += (s, e) =>
             {
@@ -376,6 +471,85 @@ namespace Infragistics.Win.UltraWinGrid
         public event AfterSelectChangeEventHandler AfterSelectChange;
         public event BeforeSelectChangeEventHandler BeforeSelectChange;
         public event InitializeTemplateAddRowEventHandler InitializeTemplateAddRow;
+
+        internal override void IniciarPlantilla(UltraGridRow fila) =>
+            InitializeTemplateAddRow?.Invoke(this, new InitializeTemplateAddRowEventArgs(fila));
+
+        private UltraGridCell Celda(int fila, int columna) =>
+            fila >= 0 && fila < Rows.Count && columna >= 0 ? Rows[fila].Cells[Columna(columna).Key] : null;
+
+        private static ColumnStyle Estilo(UltraGridCell celda) => celda.Style != ColumnStyle.Default ? celda.Style : celda.Column.Style;
+
+        /// <summary>La lista de valores de la celda (la suya, o el combo editor de su columna) si tiene filas.</summary>
+        private UltraDropDownBase ListaDe(int fila, int columna)
+        {
+            var celda = Celda(fila, columna);
+            if (celda == null) return null;
+            var lista = celda.ValueList as UltraDropDownBase ?? celda.Column.EditorComponent as UltraDropDownBase
+                        ?? celda.Column.EditorControl as UltraDropDownBase;
+            return lista?.Tabla == null || Estilo(celda) == ColumnStyle.Edit ? null : lista;
+        }
+
+        /// <summary>Al editar: bajo la celda, la lista de sus valores; dentro, los botones del editor de su columna.</summary>
+        private void MostrarAyudasDeCelda(Control editor)
+        {
+            QuitarAyudasDeCelda();
+            var celda = ActiveCell;
+            if (celda == null) return;
+            var botones = (celda.Column.EditorComponent ?? celda.Column.EditorControl) switch
+            {
+                UltraCombo combo => combo.ButtonsRight,
+                UltraWinEditors.UltraTextEditor texto => texto.ButtonsRight,
+                _ => null
+            };
+            foreach (var boton in botones?.Botones ?? new List<UltraWinEditors.EditorButtonBase>())
+            {
+                var enCelda = new Button { Text = "...", Dock = DockStyle.Right, Width = 22, TabStop = false, Cursor = Cursors.Default, Name = "btnCelda" + boton.Key };
+                enCelda.Click += (s, e) =>
+                {
+                    UpdateData();
+                    botones.Pulsar(boton);
+                };
+                _botonesCelda.Add(enCelda);
+                editor.Controls.Add(enCelda);
+            }
+            var lista = ListaDe(Vista.CurrentCell.RowIndex, Vista.CurrentCell.ColumnIndex);
+            if (lista == null || lista.Rows.Count == 0) return;
+            _elementos.Items.Clear();
+            foreach (var fila in lista.Rows) _elementos.Items.Add(lista.TextoDe(fila));
+            _elementos.SelectedIndex = lista.FilaDeValor(celda.Value)?.Index ?? -1;
+            var area = Vista.GetCellDisplayRectangle(Vista.CurrentCell.ColumnIndex, Vista.CurrentCell.RowIndex, false);
+            var alto = Math.Min(lista.Rows.Count, 8) * _elementos.ItemHeight + 6;
+            _lista.Bounds = new Rectangle(Vista.PointToScreen(new Point(area.Left, area.Bottom)), new Size(Math.Max(area.Width, 220), alto));
+            _lista.Owner = TopLevelControl as Form;
+            _lista.Show();
+        }
+
+        private void QuitarAyudasDeCelda()
+        {
+            foreach (var boton in _botonesCelda)
+            {
+                boton.Parent?.Controls.Remove(boton);
+                boton.Dispose();
+            }
+            _botonesCelda.Clear();
+            _lista.Hide();
+        }
+
+        /// <summary>El elemento elegido pasa a la celda que se edita.</summary>
+        private void ElegirDeLista()
+        {
+            if (_elementos.SelectedItem == null || Vista.EditingControl == null) return;
+            Vista.EditingControl.Text = _elementos.SelectedItem.ToString();
+            Vista.NotifyCurrentCellDirty(true);
+            Vista.EndEdit();
+        }
+
+        /// <summary>La lista se muestra sin quitarle el foco a la celda.</summary>
+        private sealed class VentanaLista : Form
+        {
+            protected override bool ShowWithoutActivation => true;
+        }
 
         /// <summary>Borra las filas seleccionadas, tras el evento BeforeRowsDeleted y la confirmación que este deje.</summary>
         public bool DeleteSelectedRows()
@@ -538,7 +712,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool ColHeadersVisible { get; set; } = true;
         public string SummaryFooterCaption { get; set; }
 
-        /// <summary>Agrega una fila vacía al final de la tabla y la activa.</summary>
+        /// <summary>Agrega una fila vacía al final de la tabla y la activa; si nadie la llena, se quita al pasar a otra fila.</summary>
         public UltraGridRow AddNew()
         {
             var grid = Layout.Grid;
@@ -546,6 +720,7 @@ namespace Infragistics.Win.UltraWinGrid
             grid.Tabla.Rows.Add(fila);
             var nueva = grid.Fila(fila);
             grid.Activar(nueva, null);
+            nueva.SinCambios = true;
             return nueva;
         }
 
@@ -750,6 +925,8 @@ namespace Infragistics.Win.UltraWinGrid
         public object Tag { get; set; }
         public Activation Activation { get; set; }
         public UltraGridBand Band => Grid.DisplayLayout.Bands[0];
+        /// <summary>Fila recién agregada en la que aún no se escribió nada.</summary>
+        internal bool SinCambios { get; set; }
 
         public object ListObject
         {
@@ -855,6 +1032,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             set
             {
+                Row.SinCambios = false;
                 if (Enlazada) Row.Fila[Column.Key] = value ?? DBNull.Value;
                 else _valor = value ?? DBNull.Value;
             }
@@ -1020,5 +1198,17 @@ namespace Infragistics.Win.UltraWinGrid
         internal SummaryValuesCollection(UltraGridBase grid) { _grid = grid; }
 
         public SummaryValue this[string key] => new SummaryValue(_grid.DisplayLayout.Bands[0].Summaries[key], _grid);
+    }
+
+    /// <summary>La vista de la grilla: Enter lo decide la grilla (AlEnter) en lugar de bajar de fila.</summary>
+    internal class VistaGrilla : DataGridView
+    {
+        internal Func<bool> AlEnter;
+
+        protected override bool ProcessDialogKey(Keys keyData) =>
+            (keyData == Keys.Enter && AlEnter != null && AlEnter()) || base.ProcessDialogKey(keyData);
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e) =>
+            (e.KeyData == Keys.Enter && AlEnter != null && AlEnter()) || base.ProcessDataGridViewKey(e);
     }
 }

@@ -1,0 +1,119 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using MdlContabilidad.Movimientos;
+using Xunit;
+
+namespace Contabilidad.Tests
+{
+    public class CON_AsientoTests
+    {
+        private static readonly int Ano = DateTime.Today.Year;
+
+        private static (Pantallas, CON_Asiento) Abrir(bool grabarYContabilizar = false)
+        {
+            var p = new Pantallas();
+            foreach (var tabla in new[] { "CON_PAR", "CON_CXA", "CON_COS", "CON_TDOC", "CON_MOV", "CON_ASI", "ARCHIVO_DIGITAL" })
+                p.Consultar("DELETE FROM " + tabla);
+            p.Consultar("INSERT IGNORE INTO CON_TASI VALUES ('0001', 1, 'NOR', 'NORMAL')");
+            p.Consultar("UPDATE CON_COD SET COD_ASICON = '00000000000' WHERE COD_SEGURI = '13' AND COD_DOC = '000001'");
+            p.Consultar("INSERT INTO CON_PAR VALUES ('0001', 1, '#.#.##.##', 'AS######', '', '', '', 1, @p0, 12, 12, NULL, '_', '.'," +
+                        " '_', 0, 0, 'M', '', '', 0, 'C', 0, 0, '', 0, 'Ninguno', @p1)", Ano, grabarYContabilizar);
+            p.Consultar("INSERT INTO CON_CXA (CXA_CIA, CXA_SUC, CXA_ANO, CXA_CODIGO, CXA_DES, CXA_TIPO, CXA_NIVEL, CXA_MANEJAGAS) VALUES " +
+                        "('0001', 1, @p0, '1', 'ACTIVO', 'D', 'G', 0), ('0001', 1, @p0, '110101', 'CAJA GENERAL', 'D', 'D', 0)," +
+                        "('0001', 1, @p0, '210101', 'PROVEEDORES', 'A', 'D', 0), ('0001', 1, @p0, '510101', 'SUELDOS', 'D', 'D', 1)", Ano);
+            p.Consultar("INSERT INTO CON_COS (GAS_CIA, GAS_SUC, GAS_ANO, GAS_COD, GAS_DES, GAS_DETALLE) VALUES " +
+                        "('0001', 1, @p0, '01', 'ADMINISTRACION', 1), ('0001', 1, @p0, '02', 'VENTAS', 1)", Ano);
+            return (p, p.Abrir<CON_Asiento>("Movimientos", "Asientos contables"));
+        }
+
+        private static T C<T>(Form forma, string nombre) where T : Control => Pantallas.Campo<T>(forma, nombre);
+
+        private static UltraGrid Grilla(Form forma) => C<UltraGrid>(forma, "ugDetalleAsiento");
+
+        /// <summary>Una línea nueva como la escribe una persona: la cuenta y Enter, y el importe en su columna.</summary>
+        private static void Linea(UltraGrid grid, string cuenta, string columna, string importe)
+        {
+            Pantallas.NuevaFila(grid);
+            var fila = grid.Rows.Count - 1;
+            Pantallas.Escribir(grid, fila, "CUENTA", cuenta);
+            Pantallas.Enter(grid);
+            Pantallas.Escribir(grid, fila, columna, importe);
+        }
+
+        [Fact]
+        public void Nuevo_GuardaElAsientoConSusLineasYElCodigoAutomatico()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                Pantallas.Boton(forma, "Nuevo");
+                C<UltraTextEditor>(forma, "txt_Des").Text = "PAGO A PROVEEDORES";
+                C<Button>(forma, "bton_detalle").PerformClick();
+                var grid = Grilla(forma);
+                Linea(grid, "210101", "DEBITO", "150");
+                Assert.Equal("PROVEEDORES", grid.Rows[0].Cells["NOMBRE"].Value);
+                Linea(grid, "110101", "CREDITO", "150");
+                Assert.Equal(0m, grid.Rows.SummaryValues["DIFERENCIA"].Value);
+                Pantallas.Boton(forma, "Guardar");
+                Assert.Contains("AS00000000001", p.Dialogos.First());
+                var cabecera = p.Consultar("SELECT ASI_DES, ASI_APLICADO, ASI_TOTDEB FROM CON_ASI WHERE ASI_CODIGO = 'AS00000000001'").Rows[0];
+                Assert.Equal("PAGO A PROVEEDORES", cabecera[0]);
+                Assert.Equal(false, cabecera[1]);
+                Assert.Equal(150m, cabecera[2]);
+                var lineas = p.Consultar("SELECT MOV_CTA, MOV_DEBITO, MOV_CREDITO FROM CON_MOV WHERE MOV_ASI = 'AS00000000001' ORDER BY MOV_INDICE");
+                Assert.Equal(new object[] { "210101", 150m, 0m }, lineas.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "110101", 0m, 150m }, lineas.Rows[1].ItemArray);
+                Assert.Equal("00000000001", p.Consultar("SELECT COD_ASICON FROM CON_COD WHERE COD_SEGURI = '13' AND COD_DOC = '000001'").Rows[0][0]);
+            }
+        }
+    
+        /// <summary>Guarda un asiento nuevo con las líneas dadas (cuenta, columna, importe); devuelve los mensajes.</summary>
+        private static string Guardar(Pantallas p, CON_Asiento forma, params (string cuenta, string columna, string importe)[] lineas)
+        {
+            Pantallas.Boton(forma, "Nuevo");
+            C<UltraTextEditor>(forma, "txt_Des").Text = "PRUEBA";
+            C<Button>(forma, "bton_detalle").PerformClick();
+            foreach (var (cuenta, columna, importe) in lineas) Linea(Grilla(forma), cuenta, columna, importe);
+            Pantallas.Boton(forma, "Guardar");
+            return string.Join(" | ", p.Dialogos);
+        }
+
+        [Fact]
+        public void Guardar_SinLineasNoGuarda()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                Assert.Contains("No ha agregado movimientos en el Asiento", Guardar(p, forma));
+                Assert.Equal(0, p.Consultar("SELECT * FROM CON_ASI").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Guardar_DescuadradoNoGuarda()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                Assert.Contains("La sumatoria del detalle contable no cuadra",
+                    Guardar(p, forma, ("210101", "DEBITO", "150"), ("110101", "CREDITO", "100")));
+                Assert.Equal(0, p.Consultar("SELECT * FROM CON_ASI").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Guardar_CuentaDeCostoSinCentroNoGuarda()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                Assert.Contains("La cuenta 510101 requiere de un centro de Costo",
+                    Guardar(p, forma, ("510101", "DEBITO", "80"), ("110101", "CREDITO", "80")));
+                Assert.Equal(0, p.Consultar("SELECT * FROM CON_ASI").Rows.Count);
+            }
+        }
+    }
+}
