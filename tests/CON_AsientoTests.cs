@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using Common_UI.Busqueda_Internet;
 using MdlContabilidad.Movimientos;
 using Xunit;
 
@@ -113,6 +114,136 @@ namespace Contabilidad.Tests
                 Assert.Contains("La cuenta 510101 requiere de un centro de Costo",
                     Guardar(p, forma, ("510101", "DEBITO", "80"), ("110101", "CREDITO", "80")));
                 Assert.Equal(0, p.Consultar("SELECT * FROM CON_ASI").Rows.Count);
+            }
+        }
+
+        /// <summary>Un asiento guardado: 510101 al débito con el centro 01 y 110101 al crédito, por 100.</summary>
+        private static void Asiento(Pantallas p, string codigo, bool contabilizado)
+        {
+            p.Consultar("INSERT INTO CON_ASI (ASI_CIA, ASI_SUC, ASI_CODIGO, ASI_ANO, ASI_DES, ASI_FECHA, ASI_CODTASI, ASI_APLICADO," +
+                        " ASI_CODSISGEN, ASI_DOCSISGEN, ASI_TOTDEB, ASI_TOTCRE) VALUES ('0001', 1, @p0, @p1, 'SUELDOS DE DICIEMBRE'," +
+                        " CURDATE(), 'NOR', @p2, '13', '000001', 100, 100)", codigo, Ano, contabilizado);
+            p.Consultar("INSERT INTO CON_MOV (MOV_CIA, MOV_SUC, MOV_ANO, MOV_ASI, MOV_INDICE, MOV_CTA, MOV_SEC, MOV_GAS, MOV_FECHA," +
+                        " MOV_DEBITO, MOV_CREDITO) VALUES ('0001', 1, @p1, @p0, 1, '510101', 1, '01', CURDATE(), 100, 0)," +
+                        " ('0001', 1, @p1, @p0, 2, '110101', 2, '', CURDATE(), 0, 100)", codigo, Ano);
+        }
+
+        /// <summary>Busca el asiento con la búsqueda de la pantalla y lo elige.</summary>
+        private static void Cargar(Pantallas p, CON_Asiento forma)
+        {
+            Pantallas.Boton(forma, "Buscar");
+            var busqueda = p.Principal.MdiChildren.OfType<Busqueda_Inteligente_Internet>().Single();
+            busqueda.sp_bus.Rows[0].Selected = true;
+            C<Button>(busqueda, "bton_seleccionar").PerformClick();
+            Application.DoEvents();
+        }
+
+        private static object Campo(Pantallas p, string columna, string codigo = "AS00000000007") =>
+            p.Consultar("SELECT " + columna + " FROM CON_ASI WHERE ASI_CODIGO = @p0", codigo).Rows[0][0];
+
+        [Fact]
+        public void Buscar_CargaElAsientoConSusLineas()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                Asiento(p, "AS00000000007", false);
+                Cargar(p, forma);
+                Assert.Equal("SUELDOS DE DICIEMBRE", C<UltraTextEditor>(forma, "txt_Des").Text);
+                var grid = Grilla(forma);
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("SUELDOS", grid.Rows[0].Cells["NOMBRE"].Value);
+                Assert.Equal("01", grid.Rows[0].Cells["COSTO"].Value);
+                Assert.True(Pantallas.Campo<CheckBox>(forma, "check_contabilizado").Enabled == false);
+            }
+        }
+
+        [Fact]
+        public void Modificar_GuardaElCambioDeLasLineas()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                Asiento(p, "AS00000000007", false);
+                Cargar(p, forma);
+                Pantallas.Boton(forma, "Modificar");
+                C<UltraTextEditor>(forma, "txt_Des").Text = "SUELDOS CORREGIDOS";
+                Pantallas.Escribir(Grilla(forma), 0, "DEBITO", "120");
+                Pantallas.Escribir(Grilla(forma), 1, "CREDITO", "120");
+                Pantallas.Boton(forma, "Guardar");
+                Assert.Contains("Asiento Modificado con Éxito", p.Dialogos.First());
+                Assert.Equal("SUELDOS CORREGIDOS", Campo(p, "ASI_DES"));
+                Assert.Equal(120m, p.Consultar("SELECT SUM(MOV_DEBITO) FROM CON_MOV WHERE MOV_ASI = 'AS00000000007'").Rows[0][0]);
+            }
+        }
+
+        [Fact]
+        public void Contabilizar_MarcaElAsientoAplicado()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                Asiento(p, "AS00000000007", false);
+                Cargar(p, forma);
+                Pantallas.Boton(forma, "Modificar");
+                C<CheckBox>(forma, "check_contabilizado").Checked = true;
+                p.Responder(DialogResult.Yes);
+                Pantallas.Boton(forma, "Guardar");
+                Assert.Contains("desea Contabilizar el Asiento", p.Dialogos.First());
+                Assert.Equal(true, Campo(p, "ASI_APLICADO"));
+            }
+        }
+
+        [Fact]
+        public void Reversar_CreaElAsientoInversoYAnulaElOriginal()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                Asiento(p, "AS00000000007", true);
+                Cargar(p, forma);
+                Pantallas.Boton(forma, "Modificar");
+                C<CheckBox>(forma, "check_reversado").Checked = true;
+                Pantallas.Boton(forma, "Guardar");
+                Assert.Contains("AS00000000001", string.Join(" ", p.Dialogos));
+                Assert.Equal(true, Campo(p, "ASI_NULO"));
+                Assert.Equal("AS00000000001", Campo(p, "ASI_CODMEANULA"));
+                Assert.Equal(true, Campo(p, "ASI_APLICADO", "AS00000000001"));
+                Assert.Equal("AS00000000007", Campo(p, "ASI_CODYOANULO", "AS00000000001"));
+                var lineas = p.Consultar("SELECT MOV_CTA, MOV_DEBITO, MOV_CREDITO FROM CON_MOV WHERE MOV_ASI = 'AS00000000001' ORDER BY MOV_INDICE");
+                Assert.Equal(new object[] { "510101", 0m, 100m }, lineas.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "110101", 100m, 0m }, lineas.Rows[1].ItemArray);
+                Assert.Equal("00000000001", p.Consultar("SELECT COD_ASICON FROM CON_COD WHERE COD_SEGURI = '13'").Rows[0][0]);
+            }
+        }
+
+        [Fact]
+        public void Eliminar_BorraElAsientoSinContabilizar()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                Asiento(p, "AS00000000007", false);
+                Cargar(p, forma);
+                p.Responder(DialogResult.Yes);
+                Pantallas.Boton(forma, "Eliminar");
+                Assert.Contains("Asiento Eliminado", string.Join(" ", p.Dialogos));
+                Assert.Equal(0, p.Consultar("SELECT * FROM CON_ASI").Rows.Count);
+                Assert.Equal(0, p.Consultar("SELECT * FROM CON_MOV").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Eliminar_UnAsientoContabilizadoNoSeBorra()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                Asiento(p, "AS00000000007", true);
+                Cargar(p, forma);
+                Pantallas.Boton(forma, "Eliminar");
+                Assert.Contains("No se permite eliminar un Asiento Contabilizado", p.Dialogos.Single());
+                Assert.Equal(1, p.Consultar("SELECT * FROM CON_ASI").Rows.Count);
             }
         }
     }

@@ -138,8 +138,8 @@ namespace MdlContabilidad.Movimientos
                     decimal saldoDebito = Convert.ToDecimal(ugDetalleAsiento.DisplayLayout.Bands[0].Layout.Rows[i].Cells[11].Value);
                     decimal saldoCredito = Convert.ToDecimal(ugDetalleAsiento.DisplayLayout.Bands[0].Layout.Rows[i].Cells[12].Value);
                     
-                    ugDetalleAsiento.DisplayLayout.Bands[0].Layout.Rows[i].Cells[12].Value = saldoCredito;
-                    ugDetalleAsiento.DisplayLayout.Bands[0].Layout.Rows[i].Cells[11].Value = saldoDebito;
+                    ugDetalleAsiento.DisplayLayout.Bands[0].Layout.Rows[i].Cells[12].Value = saldoDebito;
+                    ugDetalleAsiento.DisplayLayout.Bands[0].Layout.Rows[i].Cells[11].Value = saldoCredito;
 
                     // Every detail line is tagged REVERSAR, so each line is handled as part of the
                     // reversal.

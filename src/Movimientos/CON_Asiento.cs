@@ -432,10 +432,9 @@ namespace MdlContabilidad.Movimientos
                                 DataRow vFilaNueva = _dsIni.Tables[1].NewRow();
                                 vFilaNueva["CODIGO"] = dsLocal.Tables[0].Rows[0]["CODIGO"].ToString();
                                 vFilaNueva["DESCRIPCION"] = dsLocal.Tables[0].Rows[0]["DESCRIPCION"].ToString();
-                                // MOV and MAN. COS. are stored as the negation of the "SI" flags:
-                                // true means the source said something other than "SI".
-                                vFilaNueva["MOV"] = dsLocal.Tables[0].Rows[0]["MOVIMIENTO"].ToString() != "SI";
-                                vFilaNueva["MAN. COS."] = dsLocal.Tables[0].Rows[0]["COSTO"].ToString() != "SI";
+                                // MOV and MAN. COS. are true when the source flags say "SI".
+                                vFilaNueva["MOV"] = dsLocal.Tables[0].Rows[0]["MOVIMIENTO"].ToString() == "SI";
+                                vFilaNueva["MAN. COS."] = dsLocal.Tables[0].Rows[0]["COSTO"].ToString() == "SI";
                                 _dsIni.Tables[1].Rows.Add(vFilaNueva);
                             }
                             
