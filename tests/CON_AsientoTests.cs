@@ -246,5 +246,25 @@ namespace Contabilidad.Tests
                 Assert.Equal(1, p.Consultar("SELECT * FROM CON_ASI").Rows.Count);
             }
         }
+
+        [Fact]
+        public void Imprimir_MuestraLaVistaPreviaConLasLineasYElEstado()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                Asiento(p, "AS00000000007", false);
+                Cargar(p, forma);
+                Pantallas.Boton(forma, "Imprimir");
+                var vista = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Vista previa");
+                var textos = vista.Controls[0].Controls.OfType<Label>().Select(l => l.Text).ToList();
+                Assert.Contains("SUELDOS DE DICIEMBRE", textos);
+                Assert.Contains("Sin Contabilizar", textos);
+                Assert.Contains(DateTime.Today.ToString("dd/MM/yyyy") + " 00:00:00", textos);
+                var lineas = (System.Data.DataTable)vista.Controls[0].Controls.OfType<DataGridView>().First().DataSource;
+                Assert.Equal(new[] { "5.1.01.01", "1.1.01.01" }, lineas.Rows.Cast<System.Data.DataRow>().Select(f => f["CUENTA"]));
+                vista.Close();
+            }
+        }
     }
 }

@@ -351,7 +351,7 @@ namespace MdlContabilidad.Movimientos
                 rAsiento.DataSource = vds;
                 // The header fields are read from the first detail row. An entry with no rows
                 // therefore ends in the catch block with its message shown.
-                rAsiento.lblFecha.Text = DateTime.Parse(vds.Tables[0].Rows[0]["FECHA"].ToString()).ToString("dd/MM/yyyy hh:mm:ss");
+                rAsiento.lblFecha.Text = DateTime.Parse(vds.Tables[0].Rows[0]["FECHA"].ToString()).ToString("dd/MM/yyyy HH:mm:ss");
                 rAsiento.lblDescripcion.Text = vds.Tables[0].Rows[0]["DESCRIPCION"].ToString();
                 // Status precedence: an annulled entry shows "Anulado" even when it was also
                 // posted. Otherwise the APLICADO flag decides between posted and not posted.
