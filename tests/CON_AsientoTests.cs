@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using ClosedXML.Excel;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
@@ -264,6 +266,40 @@ namespace Contabilidad.Tests
                 var lineas = (System.Data.DataTable)vista.Controls[0].Controls.OfType<DataGridView>().First().DataSource;
                 Assert.Equal(new[] { "5.1.01.01", "1.1.01.01" }, lineas.Rows.Cast<System.Data.DataRow>().Select(f => f["CUENTA"]));
                 vista.Close();
+            }
+        }
+
+        [Fact]
+        public void Importar_CargaLasLineasDeLaHojaDeExcel()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                var ruta = Path.Combine(Path.GetTempPath(), "asiento_importar.xlsx");
+                using (var libro = new XLWorkbook())
+                {
+                    var hoja = libro.AddWorksheet("DETALLE DEL ASIENTO");
+                    hoja.Cell(1, 1).Value = "CUENTA CONTABLE";
+                    hoja.Cell(1, 2).Value = "DEBITOS";
+                    hoja.Cell(1, 3).Value = "CREDITOS";
+                    hoja.Cell(2, 1).Value = "210101";
+                    hoja.Cell(2, 2).Value = 75.5;
+                    hoja.Cell(3, 1).Value = "110101";
+                    hoja.Cell(3, 3).Value = 75.5;
+                    libro.SaveAs(ruta);
+                }
+                Pantallas.Boton(forma, "Nuevo");
+                C<UltraTextEditor>(forma, "txt_Des").Text = "IMPORTADO";
+                C<Button>(forma, "bton_detalle").PerformClick();
+                p.ResponderArchivo(ruta);
+                C<Button>(forma, "btnImportar").PerformClick();
+                Application.DoEvents();
+                var grid = Grilla(forma);
+                Assert.Equal(new object[] { "PROVEEDORES", "CAJA GENERAL" }, grid.Rows.Select(f => f.Cells["NOMBRE"].Value));
+                Pantallas.Boton(forma, "Guardar");
+                var lineas = p.Consultar("SELECT MOV_CTA, MOV_DEBITO, MOV_CREDITO FROM CON_MOV ORDER BY MOV_INDICE");
+                Assert.Equal(new object[] { "210101", 75.5m, 0m }, lineas.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "110101", 0m, 75.5m }, lineas.Rows[1].ItemArray);
             }
         }
     }

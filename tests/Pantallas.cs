@@ -19,6 +19,7 @@ namespace Contabilidad.Tests
         public readonly FrmPrincipal Principal;
         public readonly List<string> Dialogos = new List<string>();
         private readonly Queue<DialogResult> _respuestas = new Queue<DialogResult>();
+        private readonly Queue<string> _archivos = new Queue<string>();
         private readonly Timer _reloj = new Timer { Interval = 50 };
 
         public Pantallas()
@@ -85,11 +86,22 @@ namespace Contabilidad.Tests
         /// <summary>La respuesta al próximo cuadro de mensaje; sin respuesta pedida se cierra con Cancel.</summary>
         public void Responder(DialogResult respuesta) => _respuestas.Enqueue(respuesta);
 
+        /// <summary>El archivo que se elegirá en el próximo cuadro de abrir o guardar archivo.</summary>
+        public void ResponderArchivo(string ruta) => _archivos.Enqueue(ruta);
+
         /// <summary>Cierra cada cuadro modal que aparezca, con la respuesta pedida, y guarda su texto.</summary>
         private void Contestar(object sender, EventArgs e)
         {
             var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
             if (dialogo == null) return;
+            // El cuadro de archivos de Mono: se escribe la ruta en su nombre de archivo y se pulsa Open o Save.
+            var aceptar = dialogo.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
+            if (aceptar != null && _archivos.Count > 0)
+            {
+                dialogo.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = _archivos.Dequeue();
+                aceptar.PerformClick();
+                return;
+            }
             // El cuadro de mensaje de Mono dibuja su texto: se lee de sus campos.
             Dialogos.Add(string.Join(" ", dialogo.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                 .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(dialogo))));

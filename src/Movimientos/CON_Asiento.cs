@@ -438,10 +438,10 @@ namespace MdlContabilidad.Movimientos
                                 _dsIni.Tables[1].Rows.Add(vFilaNueva);
                             }
                             
-                            // With no active cell a new line is added first, which is how the
-                            // spreadsheet import gets one line per row.
+                            // With no active cell a new line is added first, tagged NUEVO like a
+                            // typed line, which is how the spreadsheet import gets one line per row.
                             if(ugDetalleAsiento.ActiveCell==null)
-                                ugDetalleAsiento.DisplayLayout.Bands[0].AddNew();
+                                ugDetalleAsiento.DisplayLayout.Bands[0].AddNew().Tag = "NUEVO";
                             // A line loaded from a saved entry (Tag "INICIALIZAR") is marked for
                             // update only when the account really changes. Re-picking the same
                             // account leaves it untouched.
