@@ -45,6 +45,8 @@ namespace Contabilidad
                 () => new CON_Consec(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
             Agregar(_movimientos, "Centros de costo",
                 () => new CON_Costos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion, datos.gu_mo_eli_proc));
+            Agregar(_movimientos, "Asientos contables",
+                () => new CON_Asiento(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
             MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));
             Controls.Add(MainMenuStrip);
         }

@@ -129,6 +129,7 @@ namespace Contabilidad.Tests
                 var filas = p.Consultar("SELECT COD_DOC, COD_CARMOV, COD_ASICON FROM CON_COD ORDER BY COD_DOC").Rows;
                 Assert.Equal(new object[] { "000001", "M13000001", "00000000000" }, filas[0].ItemArray);
                 Assert.Equal("00000000006", filas[1]["COD_ASICON"]);
+                p.Consultar("DELETE FROM CON_COD");
             }
         }
 

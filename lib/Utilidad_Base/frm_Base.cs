@@ -158,21 +158,25 @@ namespace Utilidad_Base
             }
         }
 
-        /// <summary>Vacía los controles de edición; con recursivo, también los de los contenedores.</summary>
-        public void LimpiarControlesEditables(Control.ControlCollection controls, bool recursivo)
+        /// <summary>Vacía los controles editables (textos, combos, fechas, casillas); con grillas, también sus filas.</summary>
+        public void LimpiarControlesEditables(Control.ControlCollection controls, bool grillas)
         {
             foreach (Control control in controls)
             {
                 switch (control)
                 {
-                    case UltraNumericEditor numero: numero.ResetValue(); break;
-                    case UltraComboEditor combo: combo.Value = null; break;
+                    case UltraGrid grid:
+                        if (grillas) Utilidad.Datos.LimpiarUltraGrid(grid);
+                        break;
                     case UltraCombo combo: combo.Value = null; break;
-                    case UltraMaskedEdit mascara: mascara.Value = null; break;
-                    case UltraTextEditor _: case TextBoxBase _: control.Text = ""; break;
+                    case UltraNumericEditor numero: numero.Value = 0; break;
+                    case UltraDateTimeEditor fecha: fecha.Value = null; break;
                     case CheckBox casilla: casilla.Checked = false; break;
+                    case UltraTextEditor _: case UltraMaskedEdit _: case TextBoxBase _: case UltraComboEditor _:
+                        control.ResetText();
+                        break;
                     default:
-                        if (recursivo) LimpiarControlesEditables(control.Controls, true);
+                        LimpiarControlesEditables(control.Controls, grillas);
                         break;
                 }
             }

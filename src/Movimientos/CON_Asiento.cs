@@ -351,7 +351,7 @@ namespace MdlContabilidad.Movimientos
                 rAsiento.DataSource = vds;
                 // The header fields are read from the first detail row. An entry with no rows
                 // therefore ends in the catch block with its message shown.
-                rAsiento.lblFecha.Text = DateTime.Parse(vds.Tables[0].Rows[0]["FECHA"].ToString()).ToString("dd/MM/yyyy hh:mm:ss");
+                rAsiento.lblFecha.Text = DateTime.Parse(vds.Tables[0].Rows[0]["FECHA"].ToString()).ToString("dd/MM/yyyy HH:mm:ss");
                 rAsiento.lblDescripcion.Text = vds.Tables[0].Rows[0]["DESCRIPCION"].ToString();
                 // Status precedence: an annulled entry shows "Anulado" even when it was also
                 // posted. Otherwise the APLICADO flag decides between posted and not posted.
@@ -432,17 +432,16 @@ namespace MdlContabilidad.Movimientos
                                 DataRow vFilaNueva = _dsIni.Tables[1].NewRow();
                                 vFilaNueva["CODIGO"] = dsLocal.Tables[0].Rows[0]["CODIGO"].ToString();
                                 vFilaNueva["DESCRIPCION"] = dsLocal.Tables[0].Rows[0]["DESCRIPCION"].ToString();
-                                // MOV and MAN. COS. are stored as the negation of the "SI" flags:
-                                // true means the source said something other than "SI".
-                                vFilaNueva["MOV"] = dsLocal.Tables[0].Rows[0]["MOVIMIENTO"].ToString() != "SI";
-                                vFilaNueva["MAN. COS."] = dsLocal.Tables[0].Rows[0]["COSTO"].ToString() != "SI";
+                                // MOV and MAN. COS. are true when the source flags say "SI".
+                                vFilaNueva["MOV"] = dsLocal.Tables[0].Rows[0]["MOVIMIENTO"].ToString() == "SI";
+                                vFilaNueva["MAN. COS."] = dsLocal.Tables[0].Rows[0]["COSTO"].ToString() == "SI";
                                 _dsIni.Tables[1].Rows.Add(vFilaNueva);
                             }
                             
-                            // With no active cell a new line is added first, which is how the
-                            // spreadsheet import gets one line per row.
+                            // With no active cell a new line is added first, tagged NUEVO like a
+                            // typed line, which is how the spreadsheet import gets one line per row.
                             if(ugDetalleAsiento.ActiveCell==null)
-                                ugDetalleAsiento.DisplayLayout.Bands[0].AddNew();
+                                ugDetalleAsiento.DisplayLayout.Bands[0].AddNew().Tag = "NUEVO";
                             // A line loaded from a saved entry (Tag "INICIALIZAR") is marked for
                             // update only when the account really changes. Re-picking the same
                             // account leaves it untouched.
