@@ -37,6 +37,10 @@ namespace Contabilidad
                 () => new CON_RCtaCos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
             Agregar(_parametros, "Consecutivos",
                 () => new CON_Consec(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_parametros, "Indicadores financieros",
+                () => new CON_IngresoIndicadores(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion));
+            Agregar(_parametros, "Plantillas de asientos",
+                () => new ConPlantillaAsiento(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
             Agregar(_movimientos, "Centros de costo",
                 () => new CON_Costos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion, datos.gu_mo_eli_proc));
             MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));

@@ -130,6 +130,23 @@ namespace Utilidad_Base
 
         private void Habilitar(string boton, bool habilitado) => _botones[boton].Enabled = habilitado;
 
+        /// <summary>
+        /// Bloquea (true) o habilita (false) cada botón de la barra, en su orden: Nuevo, Guardar, Modificar,
+        /// Eliminar, Buscar, Imprimir, Limpiar y Salir.
+        /// </summary>
+        public void BloquearBotones(bool nuevo, bool guardar, bool modificar, bool eliminar, bool buscar, bool imprimir,
+            bool limpiar, bool salir)
+        {
+            Habilitar("Nuevo", !nuevo);
+            Habilitar("Guardar", !guardar);
+            Habilitar("Modificar", !modificar);
+            Habilitar("Eliminar", !eliminar);
+            Habilitar("Buscar", !buscar);
+            Habilitar("Imprimir", !imprimir);
+            Habilitar("Limpiar", !limpiar);
+            Habilitar("Salir", !salir);
+        }
+
         private static void Bloquear(Control.ControlCollection controls, bool editable)
         {
             foreach (Control control in controls)

@@ -125,12 +125,12 @@ namespace MdlContabilidad.Parametros
         {
             try
             {
-                var p = new Common_UI.Busqueda.SegurosBusqueda(this);
+                var p = new MdlContabilidad.Busquedas.SegurosBusqueda(this);
                 if (this.WindowState == FormWindowState.Maximized)
                     this.WindowState = FormWindowState.Normal;
                 p.MdiParent = this.MdiParent;
                 p.Dock = DockStyle.Bottom;
-                p.Buscar += this.Transaction;
+                p.Buscar += this.Transaction.Invoke;
                 p.Exportar += this.extraer;
                 p.sp_bus.InitializeLayout += this.sp_bus_InitializeLayout;
 
@@ -613,60 +613,14 @@ namespace MdlContabilidad.Parametros
         /// <summary>
         /// Splits a stored formula string back into the tokens that the token lists hold, so a
         /// loaded formula can be edited with the delete button. Operators and parentheses are
-        /// stored as " op ". The loop takes the space and the operator as one two-character token
-        /// and skips the trailing space. A quoted variable is taken whole, up to the next quote.
-        /// Example: "'A' + c101" gives "'A'", " +" and "c101".
+        /// stored as " op " and come back as whole tokens; the text between them is one operand.
+        /// Example: " ( v3 + c101 ) " gives " ( ", "v3", " + ", "c101" and " ) ".
         /// </summary>
         public List<string> formulas(string cadena)
         {
-            var split = new List<string>();
-            var caux = "";
-            var i = 0;
-            var j = 0;
-            var i1 = 0;
-            while (j < cadena.Length)
-            {
-                caux = cadena.Substring(j, 1);
-                if(((caux == "(") || (caux == ")") || (caux == "+") || (caux == "-")|| (caux == "*") || (caux == "/")))
-
-                {
-                 // When i equals j, no operand text lies between the previous operator and this
-                 // one, as in two parentheses in a row, so only the operator token is added.
-                 if (i != j)
-                 {
-                        // If a quoted variable closes two characters before the operator, it was
-                        // already added whole by the quote branch, so only the operator is added
-                        // here.
-                        if (cadena.Substring(j-2, 1) != "'")
-                            split.Add(cadena.Substring(i, j - i - 1));
-                        split.Add(cadena.Substring(j - 1, 2));
-                        i = j + 2;
-                 }
-                    else
-                    {
-                        split.Add(cadena.Substring(j, 2));
-                        i = i + 2;
-                    }
-                }
-                if (caux == "'")
-                {
-                    // Jumps j to the closing quote so that operator characters inside a variable
-                    // name are not treated as separators.
-                    i1 = cadena.IndexOf("'", j + 1);
-
-                    split.Add(cadena.Substring(j, i1 - j + 1));
-
-                    j = i1;
-                }
-                j += 1;
-            }
-            // Adds the trailing operand after the last operator. The check on i1 stops a final
-            // quoted variable from being added twice.
-            if (i < cadena.Length)
-            if (i1 != cadena.Length - 1)            
-                    split.Add(cadena.Substring(i, j - i));
+            var split = new List<string>(System.Text.RegularExpressions.Regex.Split(cadena, "( [()+*/-] )"));
+            split.RemoveAll(t => t == "");
             return split;
-            
         }
 
         protected override void Dispose(bool disposing)

@@ -441,14 +441,14 @@ namespace MdlContabilidad.Parametros
         {
             try
             {
-                var f = new Common_UI.Busqueda.SegurosBusqueda(this) { MdiParent = MdiParent };
+                var f = new MdlContabilidad.Busquedas.SegurosBusqueda(this) { MdiParent = MdiParent };
                 _formHija = f;
                 f.Dock = DockStyle.Bottom;
                 // The form is taken out of the maximized state, since the search form is docked
                 // below it in the same MDI parent.
                 if (WindowState == FormWindowState.Maximized)
                     WindowState = FormWindowState.Normal;
-                f.Buscar += _transaction;
+                f.Buscar += _transaction.Invoke;
                 f.Exportar += Cargarentidad;
                 f.sp_bus.InitializeLayout += sp_bus_InitializeLayout;
                 f.Procedimiento = "SOL_SEGURO_PLANTILLA_ASI_C";
@@ -727,7 +727,7 @@ namespace MdlContabilidad.Parametros
                         else
                         {
                             uos_gcuenta.CheckedIndex = 1;
-                            ucb_gcuenta.Value = grd_ctasD.Selected.Rows[0].Cells["cuenta_h"].Value;
+                            ucb_gcuenta.Value = grd_ctasD.Selected.Rows[0].Cells["cta_entidad"].Value;
                         }
 
 
@@ -753,7 +753,7 @@ namespace MdlContabilidad.Parametros
                         else
                         {
                             uos_gcuenta.CheckedIndex = 1;
-                            ucb_gcuenta.Value = grd_ctasD.Selected.Rows[0].Cells["cuenta_d"].Value;
+                            ucb_gcuenta.Value = grd_ctasD.Selected.Rows[0].Cells["cta_entidad"].Value;
                         }
 
 
@@ -957,8 +957,7 @@ namespace MdlContabilidad.Parametros
                 grd_ctasD.Selected.Rows[0].Cells["cod_local"].Value = ucb_localidad.Value;
                 grd_ctasD.Selected.Rows[0].Cells["etiqueta"].Value = ute_etiqueta.Text;
                 grd_ctasD.Selected.Rows[0].Cells["clasificacion"].Value = ute_clasificacion.Text;
-                if (grd_ctasD.Selected.Rows[0].Cells["cta_entidad"].Value != DBNull.Value)
-                    com = NombreGrupoCta(Convert.ToString(ucb_gcuenta.Value));
+                com = NombreGrupoCta(Convert.ToString(ucb_gcuenta.Value));
                 if (uos_dh.Value.ToString() == "D")
                 {
                     grd_ctasD.Selected.Rows[0].Cells["db_hb"].Value = false;

@@ -420,6 +420,7 @@ namespace Infragistics.Win.UltraWinGrid
         public RowsCollection Rows { get; }
         public Appearance Appearance { get; set; } = new Appearance();
         public Appearance CaptionAppearance { get; set; } = new Appearance();
+        public UIElementBorderStyle BorderStyle { get; set; }
         public AutoFitStyle AutoFitStyle { get; set; }
         public DefaultableBoolean CaptionVisible { get; set; }
         public ColScrollRegionsCollection ColScrollRegions { get; } = new ColScrollRegionsCollection();
@@ -448,6 +449,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance Appearance { get; set; }
         public Appearance BandLabelAppearance { get; set; }
         public Appearance PromptAppearance { get; set; }
+        public UIElementBorderStyle BorderStyle { get; set; }
         public bool Hidden { get; set; }
     }
 
@@ -458,6 +460,8 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean AllowUpdate { get; set; }
         public AllowColSizing AllowColSizing { get; set; }
         public CellClickAction CellClickAction { get; set; }
+        public UIElementBorderStyle BorderStyleCell { get; set; }
+        public UIElementBorderStyle BorderStyleRow { get; set; }
         public SelectType SelectTypeCol { get; set; }
         public SelectType SelectTypeRow { get; set; }
         public HeaderClickAction HeaderClickAction { get; set; }
