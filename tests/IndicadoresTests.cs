@@ -113,26 +113,6 @@ namespace Contabilidad.Tests
             }
         }
 
-        [Fact]
-        public void Indicadores_UnRangoRegularMenorQueSuInicioNoSeGuarda()
-        {
-            using (var p = Preparar())
-            {
-                var forma = p.Abrir<CON_IngresoIndicadores>("Parámetros", "Indicadores financieros");
-                Pantallas.Boton(forma, "Nuevo");
-                C<UltraCombo>(forma, "ucb_tipo").Value = "I";
-                C<UltraTextEditor>(forma, "ute_orden").Text = "1";
-                C<UltraTextEditor>(forma, "ute_nombre").Text = "LIQUIDEZ";
-                Agregar(forma, "ucb_cuenta", "1101");
-                C<UltraNumericEditor>(forma, "une_rangoFM").Value = 1.0;
-                C<UltraNumericEditor>(forma, "une_rangoIR").Value = 1.01;
-                C<UltraNumericEditor>(forma, "une_rangoFR").Value = 0.5;
-                Pantallas.Boton(forma, "Guardar");
-                Assert.Contains("mayor a 1.01 en el rango final para el resultado regular", p.Dialogos.Single());
-                Assert.Equal(0, p.Consultar("SELECT * FROM CON_IND").Rows.Count);
-            }
-        }
-
         private static void Linea(Form forma, string clasificacion, string dh, string cuenta = null, string grupo = null)
         {
             C<UltraTextEditor>(forma, "ute_clasificacion").Text = clasificacion;

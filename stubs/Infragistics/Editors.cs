@@ -133,7 +133,22 @@ namespace Infragistics.Win.UltraWinEditors
         public bool ReadOnly { get => _caja.ReadOnly; set => _caja.ReadOnly = value; }
         public int MaxLength { get => _caja.MaxLength; set => _caja.MaxLength = value; }
         public CharacterCasing CharacterCasing { get => _caja.CharacterCasing; set => _caja.CharacterCasing = value; }
-        public bool Multiline { get => _caja.Multiline; set => _caja.Multiline = value; }
+        public bool Multiline
+        {
+            get => _caja.Multiline;
+            set
+            {
+                _caja.Multiline = value;
+                PerformLayout();
+            }
+        }
+
+        /// <summary>Con varias líneas la caja ocupa todo el alto del editor (Mono no la estira al acoplarla).</summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (_caja?.Multiline == true) _caja.Height = ClientSize.Height;
+        }
         public ScrollBars Scrollbars { get => _caja.ScrollBars; set => _caja.ScrollBars = value; }
         public EditorButtonsCollection ButtonsRight { get; }
         public UIElementBorderStyle BorderStyle { get; set; }

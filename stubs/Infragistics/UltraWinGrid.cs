@@ -291,6 +291,16 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGrid()
         {
             Selected = new Selected(this);
+            // Una columna cuyo editor es una lista muestra el texto de la fila de su valor.
+            Vista.CellFormatting += (s, e) =>
+            {
+                if (e.ColumnIndex < 0 || !DisplayLayout.Bands[0].Columns.Exists(Vista.Columns[e.ColumnIndex].Name)) return;
+                if (Columna(e.ColumnIndex).EditorComponent is UltraDropDownBase lista && lista.FilaDeValor(e.Value) is UltraGridRow fila)
+                {
+                    e.Value = lista.TextoDe(fila);
+                    e.FormattingApplied = true;
+                }
+            };
             // CellChange a cada cambio del texto que se edita, o al marcar una casilla.
             Vista.EditingControlShowing += (s, e) =>
             {
