@@ -600,8 +600,8 @@ namespace Infragistics.Win.UltraWinGrid
         public RowsCollection Rows { get; }
         public Appearance Appearance { get; set; } = new Appearance();
         public Appearance CaptionAppearance { get; set; } = new Appearance();
-        public AutoFitStyle AutoFitStyle { get; set; }
         public UIElementBorderStyle BorderStyle { get; set; }
+        public AutoFitStyle AutoFitStyle { get; set; }
         public DefaultableBoolean CaptionVisible { get; set; }
         public ColScrollRegionsCollection ColScrollRegions { get; } = new ColScrollRegionsCollection();
         public GroupByBox GroupByBox { get; } = new GroupByBox();
