@@ -110,10 +110,11 @@ namespace Contabilidad.Tests
         [Fact]
         public void Consecutivos_SeEligenConLaBusquedaYUnaFilaCargadaNoSeToca()
         {
-            using (var p = Limpia("CON_COD"))
+            using (var p = new Pantallas())
             {
                 p.Consultar("INSERT IGNORE INTO CON_DOCGEN (DOC_CIA, DOC_SUC, DOC_SIS, DOC_COD, DOC_DESCCORTA, DOC_DES) VALUES ('0001', 1, '13', '000002', 'NC', 'NOTA DE CREDITO')");
-                p.Consultar("INSERT INTO CON_COD VALUES ('0001', 1, '13', '000002', 'M13000002', '00000000005', 'A13000002', '00000000000', 1)");
+                p.Consultar("DELETE FROM CON_COD WHERE COD_DOC <> '000001'");
+                p.Consultar("UPDATE CON_COD SET COD_ASICON = '00000000005'");
                 var forma = p.Abrir<CON_Consec>("Parámetros", "Consecutivos");
                 var grid = Grilla(forma);
                 Assert.Equal("00000000005", grid.Rows[0].Cells["CONS. X MOVIMIENTO"].Value);
@@ -124,12 +125,12 @@ namespace Contabilidad.Tests
                 Pantallas.PulsarCelda(grid, 1, "SISTEMA");
                 p.Elegir("13");
                 Pantallas.PulsarCelda(grid, 1, "DOCUMENTO");
-                p.Elegir("");
+                p.Elegir("", 1);
                 Pantallas.Boton(forma, "Guardar");
                 var filas = p.Consultar("SELECT COD_DOC, COD_CARMOV, COD_ASICON FROM CON_COD ORDER BY COD_DOC").Rows;
-                Assert.Equal(new object[] { "000001", "M13000001", "00000000000" }, filas[0].ItemArray);
-                Assert.Equal("00000000006", filas[1]["COD_ASICON"]);
-                p.Consultar("DELETE FROM CON_COD");
+                Assert.Equal("00000000006", filas[0]["COD_ASICON"]);
+                Assert.Equal(new object[] { "000002", "M13000002", "00000000000" }, filas[1].ItemArray);
+                p.Consultar("DELETE FROM CON_COD WHERE COD_DOC <> '000001'");
             }
         }
 

@@ -78,14 +78,14 @@ namespace Contabilidad.Tests
             Application.DoEvents();
         }
 
-        /// <summary>En el diálogo de búsqueda abierto, busca el texto y acepta la primera fila.</summary>
-        public void Elegir(string texto)
+        /// <summary>En el diálogo de búsqueda abierto, busca el texto y acepta la fila dada (la primera si no se dice).</summary>
+        public void Elegir(string texto, int fila = 0)
         {
             var busqueda = Principal.MdiChildren.OfType<SegurosBusqueda>().Last();
             Campo<Control>(busqueda, "txt_buscar").Text = texto;
             Campo<Button>(busqueda, "bton_buscar").PerformClick();
             Application.DoEvents();
-            busqueda.sp_bus.Rows[0].Selected = true;
+            busqueda.sp_bus.ActiveRow = busqueda.sp_bus.Rows[fila];
             Campo<Button>(busqueda, "bton_seleccionar").PerformClick();
             Application.DoEvents();
         }
