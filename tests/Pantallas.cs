@@ -126,13 +126,14 @@ namespace Contabilidad.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Cierra las pantallas; el reloj sigue contestando los mensajes que salgan al cerrarlas.</summary>
         public void Dispose()
         {
-            _reloj.Stop();
             foreach (var hija in Principal.MdiChildren) hija.Close();
             Principal.Close();
             Principal.Dispose();
             Application.DoEvents();
+            _reloj.Stop();
         }
     }
 }
