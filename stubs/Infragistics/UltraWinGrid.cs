@@ -347,7 +347,10 @@ namespace Infragistics.Win.UltraWinGrid
             };
             Vista.CellFormatting += (s, e) =>
             {
-                var fila = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : ComboDe(Columna(e.ColumnIndex))?.FilaDeValor(e.Value);
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= Rows.Count) return;
+                var fondo = Rows[e.RowIndex].Cells[Columna(e.ColumnIndex).Key].Appearance.BackColor;
+                if (!fondo.IsEmpty) e.CellStyle.BackColor = fondo;
+                var fila = ComboDe(Columna(e.ColumnIndex))?.FilaDeValor(e.Value);
                 if (fila == null) return;
                 e.Value = ComboDe(Columna(e.ColumnIndex)).TextoDe(fila);
                 e.FormattingApplied = true;
