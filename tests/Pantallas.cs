@@ -143,7 +143,7 @@ namespace Contabilidad.Tests
             }
         }
 
-        /// <summary>En una celda que se edita con un combo, abre el combo y elige la fila con ese texto.</summary>
+        /// <summary>Elige en una celda que se edita con un combo el elemento con ese texto.</summary>
         public static void ElegirEnCelda(UltraGrid grid, int fila, string columna, string texto)
         {
             var vista = grid.Controls.OfType<DataGridView>().Single();
@@ -154,13 +154,14 @@ namespace Contabilidad.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Cierra las pantallas; el reloj sigue contestando los mensajes que salgan al cerrarlas.</summary>
         public void Dispose()
         {
-            _reloj.Stop();
             foreach (var hija in Principal.MdiChildren) hija.Close();
             Principal.Close();
             Principal.Dispose();
             Application.DoEvents();
+            _reloj.Stop();
         }
     }
 }

@@ -391,6 +391,15 @@ namespace Infragistics.Win.UltraWinGrid
             };
             Vista.EditingControlShowing += (s, e) => MostrarAyudasDeCelda(e.Control);
             Vista.CellEndEdit += (s, e) => QuitarAyudasDeCelda();
+            // Una columna DropDownList que se edita con un UltraCombo se edita con ese combo sobre la celda.
+            Vista.CellBeginEdit += (s, e) =>
+            {
+                var celda = Celda(e.RowIndex, e.ColumnIndex);
+                var combo = ComboDe(celda.Column);
+                if (e.Cancel || combo == null || Estilo(celda) != ColumnStyle.DropDownList) return;
+                e.Cancel = true;
+                AbrirCombo(combo, celda, Vista.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false));
+            };
             Vista.DataError += (s, e) => e.ThrowException = false;
             // CellChange a cada cambio del texto que se edita, o al marcar una casilla.
             Vista.EditingControlShowing += (s, e) =>
@@ -433,6 +442,13 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Cancel = salida.Cancel;
             };
             Vista.SelectionChanged += (s, e) => AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs());
+            // Una celda toma el color de fondo de su apariencia.
+            Vista.CellFormatting += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= Rows.Count) return;
+                var fondo = Rows[e.RowIndex].Cells[Columna(e.ColumnIndex).Key].Appearance.BackColor;
+                if (!fondo.IsEmpty) e.CellStyle.BackColor = fondo;
+            };
             Vista.ColumnHeaderMouseClick += (s, e) =>
             {
                 var tipo = DisplayLayout.Bands[0].Override.SelectTypeCol != SelectType.Default
@@ -444,6 +460,47 @@ namespace Infragistics.Win.UltraWinGrid
                 BeforeSelectChange?.Invoke(this, new BeforeSelectChangeEventArgs(Selected));
                 AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs());
             };
+        }
+
+        private UltraCombo _combo;
+        private UltraGridCell _celdaCombo;
+
+        /// <summary>El combo con que se editan las celdas de la columna (su EditorComponent o EditorControl), o null.</summary>
+        private static UltraCombo ComboDe(UltraGridColumn columna) =>
+            columna.EditorComponent as UltraCombo ?? columna.EditorControl as UltraCombo;
+
+        /// <summary>
+        /// Una celda cuya columna se edita con un UltraCombo se edita con ese combo, puesto sobre la celda con
+        /// el valor de ella: lo que se elige (con el ValueChanged del combo) pasa a la celda, que muestra el
+        /// texto de la fila elegida. El combo se esconde al salir de él.
+        /// </summary>
+        private void AbrirCombo(UltraCombo combo, UltraGridCell celda, Rectangle area)
+        {
+            _celdaCombo = null;
+            combo.PonerValor(celda.Value == DBNull.Value ? null : celda.Value);
+            if (combo.Parent != this) Controls.Add(combo);
+            combo.ValueChanged -= ComboElegido;
+            combo.ValueChanged += ComboElegido;
+            combo.Leave -= ComboDejado;
+            combo.Leave += ComboDejado;
+            _combo = combo;
+            _celdaCombo = celda;
+            combo.Bounds = area;
+            combo.Visible = true;
+            combo.BringToFront();
+            combo.Focus();
+        }
+
+        private void ComboElegido(object sender, EventArgs e)
+        {
+            if (_celdaCombo != null && sender == _combo) _celdaCombo.Value = _combo.Value;
+        }
+
+        private void ComboDejado(object sender, EventArgs e)
+        {
+            if (sender != _combo) return;
+            _celdaCombo = null;
+            _combo.Visible = false;
         }
 
         private void CambioDeCelda(object sender, EventArgs e)
