@@ -302,5 +302,35 @@ namespace Contabilidad.Tests
                 Assert.Equal(new object[] { "110101", 0m, 75.5m }, lineas.Rows[1].ItemArray);
             }
         }
+
+        [Fact]
+        public void Adjuntos_SeGuardanConElAsientoYSeVenAlCargarlo()
+        {
+            var (p, forma) = Abrir();
+            using (p)
+            {
+                var ruta = Path.Combine(Path.GetTempPath(), "factura_proveedor.txt");
+                File.WriteAllText(ruta, "FACTURA 123");
+                Pantallas.Boton(forma, "Nuevo");
+                C<UltraTextEditor>(forma, "txt_Des").Text = "CON FACTURA";
+                var pestanas = C<DevExpress.XtraTab.XtraTabControl>(forma, "tabControl");
+                pestanas.SelectedTabPage = C<DevExpress.XtraTab.XtraTabPage>(forma, "tpAdjuntos");
+                Application.DoEvents();
+                p.ResponderArchivo(ruta);
+                C<Button>(forma, "btnAgregar").PerformClick();
+                Application.DoEvents();
+                pestanas.SelectedTabPage = C<DevExpress.XtraTab.XtraTabPage>(forma, "tpAsiento");
+                C<Button>(forma, "bton_detalle").PerformClick();
+                Linea(Grilla(forma), "210101", "DEBITO", "10");
+                Linea(Grilla(forma), "110101", "CREDITO", "10");
+                Pantallas.Boton(forma, "Guardar");
+                var archivo = p.Consultar("SELECT ARC_COD, ARC_NOMBRE, ARC_EXTENSION, ARC_ARCHIVO FROM ARCHIVO_DIGITAL WHERE ARC_MODULO = 'CON'").Rows[0];
+                Assert.Equal(new object[] { "AS00000000001", "factura_proveedor", "txt" }, archivo.ItemArray.Take(3));
+                Assert.Equal("FACTURA 123", System.Text.Encoding.UTF8.GetString((byte[])archivo[3]));
+                Cargar(p, forma);
+                var adjuntos = C<UserControls.ucArchivosDigitales>(forma, "ucArchivos").Dt;
+                Assert.Equal("factura_proveedor", adjuntos.Rows.Cast<System.Data.DataRow>().Single()["nombre"]);
+            }
+        }
     }
 }

@@ -68,11 +68,8 @@ namespace UserControls
 
         private void Agregar()
         {
-            using (var dialogo = new OpenFileDialog { Title = "Adjuntar archivos", Multiselect = true })
-            {
-                if (dialogo.ShowDialog(this) != DialogResult.OK) return;
-                foreach (var ruta in dialogo.FileNames) AgregarArchivo(ruta);
-            }
+            using (var dialogo = new OpenFileDialog { Title = "Adjuntar archivo" })
+                if (dialogo.ShowDialog(this) == DialogResult.OK) AgregarArchivo(dialogo.FileName);
         }
 
         private DataRow Elegida => (_lista.CurrentRow?.DataBoundItem as DataRowView)?.Row;
