@@ -505,6 +505,9 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (var boton in botones?.Botones ?? new List<UltraWinEditors.EditorButtonBase>())
             {
                 var enCelda = new Button { Text = "...", Dock = DockStyle.Right, Width = 22, TabStop = false, Cursor = Cursors.Default, Name = "btnCelda" + boton.Key };
+                // Mono no dibuja el texto de un botón tan chico: se dibuja aquí.
+                enCelda.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, "...", enCelda.Font, enCelda.ClientRectangle, enCelda.ForeColor,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
                 enCelda.Click += (s, e) =>
                 {
                     UpdateData();
