@@ -25,8 +25,9 @@ namespace Contabilidad
                 Nombresuc = ajustes["NombreSucursal"],
                 Usuario = ajustes["Usuario"]
             };
-            // Los archivos digitales están en la misma base.
+            // Los archivos digitales y el modelo de seguros están en la misma base.
             Utilidad.VariablesGlobales.BaseArchivoDigital = "Contabilidad";
+            Utilidad.VariablesGlobales.BaseEntities = "Contabilidad";
         }
 
         public Acceso Acceso { get; }

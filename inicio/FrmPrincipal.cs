@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using MdlContabilidad.Automatizaciones;
 using MdlContabilidad.Movimientos;
 using MdlContabilidad.Parametros;
 
@@ -51,6 +52,8 @@ namespace Contabilidad
                 () => new CON_Costos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion, datos.gu_mo_eli_proc));
             Agregar(_movimientos, "Asientos contables",
                 () => new CON_Asiento(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_automatizaciones, "Asientos de primas anticipadas y reaseguro",
+                () => new GenAsientoPrimasAnticipadas(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion));
             MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));
             Controls.Add(MainMenuStrip);
         }

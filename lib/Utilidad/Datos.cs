@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -29,6 +31,20 @@ namespace Utilidad
                     }
                 }
             return true;
+        }
+
+        /// <summary>La dirección IPv4 de este equipo (o su nombre si no tiene), que se guarda en HOST_INSERTA.</summary>
+        public static string HostIp()
+        {
+            var nombre = Dns.GetHostName();
+            try
+            {
+                return Dns.GetHostAddresses(nombre).FirstOrDefault(d => d.AddressFamily == AddressFamily.InterNetwork)?.ToString() ?? nombre;
+            }
+            catch (SocketException)
+            {
+                return nombre;
+            }
         }
 
         /// <summary>Bloquea (true) o permite (false) la edición de la banda.</summary>

@@ -8,3 +8,8 @@ namespace Utilidad.DataSetModeloTableAdapters
 {
     internal static class EspacioDeNombres { }
 }
+
+namespace Utilidad.PatronObserver
+{
+    internal static class EspacioDeNombres { }
+}

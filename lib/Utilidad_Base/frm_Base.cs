@@ -89,6 +89,8 @@ namespace Utilidad_Base
         /// Deja la pantalla en el estado de la acción: al editar (Nuevo, Modificar, Guardar) se habilitan Guardar y
         /// los controles; con un registro a la vista (Buscar, Consultar) se habilitan Nuevo, Modificar,
         /// Eliminar e Imprimir y se bloquean los controles; al iniciar o limpiar, solo Nuevo y Buscar.
+        /// Nuevo deja también Buscar (una pantalla de proceso busca con los datos que se acaban de poner) e Inicio, la
+        /// lista de un proceso a la vista, deja también Guardar, que la procesa.
         /// En una pantalla SoloGrid la grilla es el área de edición: Nuevo y Modificar quedan habilitados
         /// (también Eliminar fuera de la edición) y los controles no se tocan.
         /// </summary>
@@ -101,10 +103,10 @@ namespace Utilidad_Base
             var editando = estado == 1;
             var conRegistro = estado == 2;
             Habilitar("Nuevo", !editando || SoloGrid);
-            Habilitar("Guardar", editando);
+            Habilitar("Guardar", editando || accion == AccionEnum.Inicio);
             Habilitar("Modificar", conRegistro || SoloGrid);
             Habilitar("Eliminar", conRegistro || SoloGrid && !editando);
-            Habilitar("Buscar", !editando);
+            Habilitar("Buscar", !editando || accion == AccionEnum.Nuevo);
             Habilitar("Imprimir", conRegistro);
             Habilitar("Limpiar", true);
             if (!SoloGrid) Bloquear(controls, editando);
@@ -185,6 +187,9 @@ namespace Utilidad_Base
                     case UltraGrid grid:
                         if (grillas) Utilidad.Datos.LimpiarUltraGrid(grid);
                         break;
+                    case DevExpress.XtraGrid.GridControl grilla:
+                        if (grillas) grilla.DataSource = null;
+                        break;
                     case UltraCombo combo: combo.Value = null; break;
                     case UltraNumericEditor numero: numero.Value = 0; break;
                     case UltraDateTimeEditor fecha: fecha.Value = null; break;
@@ -197,6 +202,23 @@ namespace Utilidad_Base
                         break;
                 }
             }
+        }
+
+        /// <summary>Muestra el aviso de espera en el centro de la pantalla mientras dura un proceso.</summary>
+        public void MostrarSplash(Form forma)
+        {
+            progressPanel1.Location = new System.Drawing.Point((frm_Base_Fill_Panel.Width - progressPanel1.Width) / 2,
+                (frm_Base_Fill_Panel.Height - progressPanel1.Height) / 2);
+            progressPanel1.Visible = true;
+            progressPanel1.BringToFront();
+            forma.Cursor = Cursors.WaitCursor;
+            forma.Refresh();
+        }
+
+        public void OcultarSplash()
+        {
+            progressPanel1.Visible = false;
+            Cursor = Cursors.Default;
         }
 
         public void mensaje(string texto) => stb_mensages.Text = texto;
