@@ -51,6 +51,16 @@ namespace Contabilidad
                 () => new CON_Costos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion, datos.gu_mo_eli_proc));
             Agregar(_movimientos, "Asientos contables",
                 () => new CON_Asiento(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_movimientos, "Contabilizar asientos en lote",
+                () => new CON_ContAsientos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_movimientos, "Contabilizar un lote de asientos",
+                () => new CON_DescontabilizaLote(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_movimientos, "Contabilizar lotes de asientos",
+                () => new CON_DescontabilizaLotes(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_movimientos, "Descontabilizar asiento",
+                () => new CON_DescontabilizarAsientos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_movimientos, "Traslado de gastos al siguiente año",
+                () => new CON_TrasCos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.gu_mo_eli_proc));
             MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));
             Controls.Add(MainMenuStrip);
         }

@@ -70,6 +70,8 @@ namespace MdlContabilidad.Movimientos
                         // int.
                         anoFiscal = Convert.ToInt16(row["PCON_ANONATNAC"].ToString());
                         MesActual = Convert.ToInt32(row["PCON_MESNATNAC"].ToString());
+                        // Sin fecha de bloqueo no hay periodo bloqueado.
+                        if (row["PCON_FECCIENAC"] is DBNull) { ulFechaBloqueo.Text = "Ninguna"; continue; }
                         fechaBloqueada = Convert.ToDateTime(row["PCON_FECCIENAC"].ToString());
                         FechaServidor = Convert.ToDateTime(row["FECHA_SERVIDOR"].ToString());
                         ulFechaBloqueo.Text = fechaBloqueada.ToShortDateString();
