@@ -59,7 +59,7 @@ case "${1:-}" in
     test)
         cargar_db nueva
         pantalla
-        dotnet test Contabilidad.sln --no-build -nologo
+        timeout 1800 dotnet test Contabilidad.sln --no-build -nologo
         ;;
     start)
         cargar_db existente

@@ -21,6 +21,7 @@ namespace Contabilidad.Tests
         public readonly List<string> Dialogos = new List<string>();
         private readonly Queue<DialogResult> _respuestas = new Queue<DialogResult>();
         private readonly Queue<string> _archivos = new Queue<string>();
+        private readonly HashSet<Form> _cuadrosDeArchivo = new HashSet<Form>();
         private readonly Timer _reloj = new Timer { Interval = 50 };
 
         public Pantallas()
@@ -115,14 +116,17 @@ namespace Contabilidad.Tests
         /// <summary>Cierra cada cuadro modal que aparezca, con la respuesta pedida, y guarda su texto.</summary>
         private void Contestar(object sender, EventArgs e)
         {
-            var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+            // El cuadro modal abierto más reciente que se ve.
+            var dialogo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
             if (dialogo == null) return;
             // El cuadro de archivos de Mono: se escribe la ruta en su nombre de archivo y se pulsa Open o Save.
             var aceptar = dialogo.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
             if (aceptar != null && _archivos.Count > 0)
             {
-                dialogo.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = _archivos.Dequeue();
-                aceptar.PerformClick();
+                // Se insiste en cada tic hasta que el cuadro se cierra; solo entonces se gasta la ruta.
+                if (_cuadrosDeArchivo.Add(dialogo)) dialogo.FormClosed += (s, a) => _archivos.Dequeue();
+                dialogo.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = _archivos.Peek();
+                dialogo.BeginInvoke((Action)aceptar.PerformClick);
                 return;
             }
             // El cuadro de mensaje de Mono dibuja su texto: se lee de sus campos.
