@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using MdlContabilidad.Busquedas;
+using MdlContabilidad.Integracion;
 using MdlContabilidad.Movimientos;
 using MdlContabilidad.Parametros;
 
@@ -12,6 +14,7 @@ namespace Contabilidad
     {
         private readonly AccesoDatos _datos;
         private readonly ToolStripMenuItem _parametros, _movimientos, _integracion, _automatizaciones;
+        private readonly StatusStrip _estado = new StatusStrip { Name = "estado" };
 
         public FrmPrincipal(AccesoDatos datos)
         {
@@ -39,8 +42,15 @@ namespace Contabilidad
                 () => new CON_Consec(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
             Agregar(_movimientos, "Centros de costo",
                 () => new CON_Costos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion, datos.gu_mo_eli_proc));
+            Agregar(_integracion, "Modelos de asiento",
+                () => new CON_Modelos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_integracion, "Documentos y variables",
+                () => new INT_DOCVAR(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.gu_mo_eli_tranz_proc));
+            _integracion.DropDownItems.Add(new ToolStripMenuItem("Parámetros de integración", null, (s, e) => ParametrosIntegracion()));
             MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));
             Controls.Add(MainMenuStrip);
+            _estado.Items.Add(new ToolStripStatusLabel());
+            Controls.Add(_estado);
         }
 
         private ToolStripMenuItem Grupo(string nombre)
@@ -48,6 +58,33 @@ namespace Contabilidad
             var menu = new ToolStripMenuItem(nombre);
             MainMenuStrip.Items.Add(menu);
             return menu;
+        }
+
+        /// <summary>
+        /// Los parámetros de integración se abren para un sistema, que se elige en la búsqueda de sistemas; al
+        /// cerrarlos, la barra de estado muestra lo que la pantalla devolvió.
+        /// </summary>
+        private void ParametrosIntegracion()
+        {
+            var busqueda = new SegurosBusqueda(this)
+            {
+                MdiParent = this,
+                Procedimiento = "CON_MODULO_CS",
+                NumeroColumnaCampoConsulta = 2,
+                NumeroColumnaValorConsulta = 3,
+                DatosBusqueda = new object[] { _datos.Acceso.Empresa, _datos.Acceso.Metodo, "0", "%", "True" },
+                Buscar = _datos.Transaccion
+            };
+            busqueda.Exportar = ds =>
+            {
+                var sistema = Convert.ToInt32(ds.Tables[0].Rows[0][0]);
+                var forma = new INT_PARAMETROS(_datos.Acceso, _datos.Traer_Filtrado, _datos.Transaccion, _datos.gu_mo_eli_proc, sistema)
+                    { MdiParent = this };
+                forma.FormClosed += (s, e) => _estado.Items[0].Text = forma.tipIntegracionAsi == null ? ""
+                    : "Sistema " + sistema + ": integración " + forma.tipIntegracionAsi + (forma.perAsiAcu ? ", asientos acumulados" : "");
+                forma.Show();
+            };
+            busqueda.Show();
         }
 
         private void Agregar(ToolStripMenuItem grupo, string nombre, Func<Form> pantalla)

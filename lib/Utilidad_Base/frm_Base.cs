@@ -152,7 +152,7 @@ namespace Utilidad_Base
             }
         }
 
-        /// <summary>Vacía los controles de edición; con recursivo, también los de los contenedores.</summary>
+        /// <summary>Vacía los controles de edición y quita las filas de las grillas; con recursivo, también los de los contenedores.</summary>
         public void LimpiarControlesEditables(Control.ControlCollection controls, bool recursivo)
         {
             foreach (Control control in controls)
@@ -160,6 +160,7 @@ namespace Utilidad_Base
                 switch (control)
                 {
                     case UltraNumericEditor numero: numero.ResetValue(); break;
+                    case UltraGrid grid: Utilidad.Datos.LimpiarUltraGrid(grid); break;
                     case UltraComboEditor combo: combo.Value = null; break;
                     case UltraCombo combo: combo.Value = null; break;
                     case UltraMaskedEdit mascara: mascara.Value = null; break;

@@ -12,8 +12,8 @@ namespace MdlContabilidad.Integracion
         /// <summary>
         /// Builds the DataSet sent to the save procedures: table 0 is the header with par columns
         /// and table 1 is the variables with par2 columns. Columns are named "0", "1", … and typed
-        /// object, so values match by position only. Save uses 31/13 and delete uses 32/13; with 32
-        /// columns the header's 31 values leave the last column DBNull.
+        /// object, so values match by position only. Save and delete use 32/13; the header's 31 values
+        /// leave the last column DBNull.
         /// </summary>
         public void crear_dataset(int par, int par2)
         {
@@ -74,7 +74,7 @@ namespace MdlContabilidad.Integracion
         /// </summary>
         public void recogerdatosDoc()
         {
-            crear_dataset(31, 13);
+            crear_dataset(32, 13);
             recogerdatosCab();
 
             int registros = ugWinVariables.DisplayLayout.Bands[0].Layout.Rows.Count;

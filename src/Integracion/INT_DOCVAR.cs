@@ -389,7 +389,7 @@ namespace MdlContabilidad.Integracion
                         ugWinVariables.DisplayLayout.Bands[0].Layout.Rows[row].Cells["CAMPO 2"].Value = fila1["VAR_CAMPO3"].ToString();
                     }
                     // One blank row is left at the end so a new variable can be typed.
-                    ugWinVariables.DisplayLayout.Bands[0].AddNew();
+                    ugWinVariables.DisplayLayout.Bands[0].AddNew().Tag = "NUEVO";
                     InicializarGrig = false;
 
                     // Every document row overwrites the same controls, so with several rows the

@@ -69,7 +69,7 @@ namespace MdlContabilidad.Movimientos
             catalogoVar = new VariableLocal();
             catalogoCta = new CatalogosLocal();
             DataSet ds = new DataSet();
-            AccionesBloqueo(Controls, AccionEnum.NUEVO);
+            AccionesBloqueo(Controls, AccionEnum.INICIALIZAR);
 
             cargarParametros();
             // Without parameters the catalog load is skipped, so the combos and the account
@@ -1416,7 +1416,7 @@ namespace MdlContabilidad.Movimientos
                 // then pass with no prompt and nothing is sent to the database.
                 if (!InicializarGrig)
                 {
-                    int i = ugGeneral.ActiveRow.Index;
+                    int i = e.Rows[0].Index;
                     String val = ugGeneral.Rows[i].Tag.ToString().ToUpper();
 
                     if (val.Equals("NUEVO"))
@@ -1426,7 +1426,7 @@ namespace MdlContabilidad.Movimientos
                     else
                     {
                         // Stored rows are removed from the database only in "Modificar" mode, with
-                        // the header and the single row Tagged "ELIMINAR". In any other mode the
+                        // the header and the deleted rows Tagged "ELIMINAR". In any other mode the
                         // delete is cancelled so the grid stays in step with the stored model.
                         if (txt_modCod.Tag.ToString().Equals("Modificar"))
                         {
@@ -1436,7 +1436,7 @@ namespace MdlContabilidad.Movimientos
                                 {
                                     crear_dataset(10, 15);
                                     recogerCab();
-                                    recogerDet(i, "ELIMINAR");
+                                    foreach (UltraGridRow fila in e.Rows) recogerDet(fila.Index, "ELIMINAR");
                                     ds = Grabar(ds);
                                     mensaje("Detalle Eliminados");
                                 }
@@ -1739,7 +1739,7 @@ namespace MdlContabilidad.Movimientos
             InicializarGrig = false;
             // A blank add row is appended after loading and row 0 is activated. The grid then
             // opens with a selection, ready for new lines.
-            ugGeneral.DisplayLayout.Bands[0].AddNew();
+            ugGeneral.DisplayLayout.Bands[0].AddNew().Tag = "NUEVO";
             ugGeneral.Rows[0].Activate();            
             // The form is left read-only after a search. Editing requires the Modificar button,
             // which sets the "Modificar" mode that row deletes depend on.

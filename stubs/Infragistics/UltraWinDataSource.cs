@@ -22,7 +22,7 @@ namespace Infragistics.Win.UltraWinDataSource
         {
             var tabla = new DataTable(Band.Key);
             foreach (var columna in Band.Columns)
-                tabla.Columns.Add(columna.Key, columna.DataType);
+                tabla.Columns.Add(columna.Key, columna.DataType).DefaultValue = columna.DefaultValue ?? DBNull.Value;
             return tabla;
         }
     }
@@ -30,6 +30,7 @@ namespace Infragistics.Win.UltraWinDataSource
     public class UltraDataBand
     {
         public string Key { get; set; } = "Band 0";
+        public DefaultableBoolean AllowAdd { get; set; }
         public UltraDataColumnsCollection Columns { get; } = new UltraDataColumnsCollection();
     }
 
@@ -46,5 +47,8 @@ namespace Infragistics.Win.UltraWinDataSource
         public UltraDataColumn(string key) { Key = key; }
         public string Key { get; set; }
         public Type DataType { get; set; } = typeof(string);
+
+        /// <summary>El valor de la columna en una fila nueva.</summary>
+        public object DefaultValue { get; set; }
     }
 }

@@ -101,7 +101,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>Base de la grilla: el origen de datos, la disposición y las filas.</summary>
-    public class UltraGridBase : Control, ISupportInitialize
+    public partial class UltraGridBase : Control, ISupportInitialize
     {
         protected internal readonly DataGridView Vista = new DataGridView();
         private readonly Dictionary<DataRow, UltraGridRow> _filas = new Dictionary<DataRow, UltraGridRow>();
@@ -120,7 +120,7 @@ namespace Infragistics.Win.UltraWinGrid
             Vista.RowHeadersWidth = 24;
             Vista.KeyDown += (s, e) => OnKeyDown(e);
             Vista.KeyPress += (s, e) => OnKeyPress(e);
-            Vista.CellBeginEdit += (s, e) => e.Cancel = !Editable(Rows[e.RowIndex].Cells[Columna(e.ColumnIndex).Key]);
+            Vista.CellBeginEdit += (s, e) => e.Cancel = !Editable(FilaVista(e.RowIndex).Cells[Columna(e.ColumnIndex).Key]);
             Vista.EditingControlShowing += (s, e) =>
             {
                 if (e.Control is TextBox caja)
@@ -133,6 +133,7 @@ namespace Infragistics.Win.UltraWinGrid
             Vista.Leave += (s, e) => UpdateData();
             Controls.Add(Vista);
             Controls.Add(_pie);
+            IniciarListas();
         }
 
         public UltraGridLayout DisplayLayout { get; }
@@ -157,8 +158,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                var fila = Vista.CurrentCell?.RowIndex ?? -1;
-                return fila >= 0 && fila < Rows.Count ? Rows[fila] : null;
+                return FilaVista(Vista.CurrentCell?.RowIndex ?? -1);
             }
             set => Activar(value, null);
         }
@@ -185,6 +185,7 @@ namespace Infragistics.Win.UltraWinGrid
             Vista.DataSource = Vistas;
             Vistas.ListChanged += CambioDeDatos;
             InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+            PrepararPlantilla();
             MostrarResumenes();
         }
 
@@ -286,7 +287,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class UltraGrid : UltraGridBase
+    public partial class UltraGrid : UltraGridBase
     {
         public UltraGrid()
         {
@@ -343,6 +344,7 @@ namespace Infragistics.Win.UltraWinGrid
                 BeforeSelectChange?.Invoke(this, new BeforeSelectChangeEventArgs(Selected));
                 AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs());
             };
+            IniciarPlantilla();
         }
 
         private void CambioDeCelda(object sender, EventArgs e)
@@ -546,6 +548,7 @@ namespace Infragistics.Win.UltraWinGrid
             var grid = Layout.Grid;
             var fila = grid.Tabla.NewRow();
             grid.Tabla.Rows.Add(fila);
+            grid.PlantillaAlFinal();
             var nueva = grid.Fila(fila);
             grid.Activar(nueva, null);
             return nueva;
@@ -733,7 +736,7 @@ namespace Infragistics.Win.UltraWinGrid
             SummaryValues = new SummaryValuesCollection(grid);
         }
 
-        public int Count => _grid.Vistas?.Count ?? 0;
+        public int Count => (_grid.Vistas?.Count ?? 0) - (_grid.Plantilla != null ? 1 : 0);
         public UltraGridRow this[int index] => _grid.Fila(_grid.Vistas[index].Row);
         public SummaryValuesCollection SummaryValues { get; }
 
@@ -829,7 +832,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>Una celda: su valor es el de la fila de datos en la columna (o el suyo propio si la columna no está enlazada).</summary>
-    public class UltraGridCell
+    public partial class UltraGridCell
     {
         private object _valor = DBNull.Value;
 
@@ -877,7 +880,7 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 if (EnEdicion) return Row.Grid.Vista.EditingControl?.Text ?? Value?.ToString();
-                return Value?.ToString() ?? "";
+                return TextoDe(Value);
             }
         }
 
