@@ -102,7 +102,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>Base de la grilla: el origen de datos, la disposición y las filas.</summary>
-    public class UltraGridBase : Control, ISupportInitialize
+    public partial class UltraGridBase : Control, ISupportInitialize
     {
         protected internal readonly DataGridView Vista = new VistaGrilla();
         private readonly Dictionary<DataRow, UltraGridRow> _filas = new Dictionary<DataRow, UltraGridRow>();
@@ -127,7 +127,7 @@ namespace Infragistics.Win.UltraWinGrid
             Vista.RowHeadersWidth = 24;
             Vista.KeyDown += (s, e) => OnKeyDown(e);
             Vista.KeyPress += (s, e) => OnKeyPress(e);
-            Vista.CellBeginEdit += (s, e) => e.Cancel = !Editable(Rows[e.RowIndex].Cells[Columna(e.ColumnIndex).Key]);
+            Vista.CellBeginEdit += (s, e) => e.Cancel = !Editable(FilaVista(e.RowIndex).Cells[Columna(e.ColumnIndex).Key]);
             Vista.EditingControlShowing += (s, e) =>
             {
                 if (e.Control is TextBox caja)
@@ -147,6 +147,7 @@ namespace Infragistics.Win.UltraWinGrid
             Controls.Add(Vista);
             Controls.Add(_plantilla);
             Controls.Add(_pie);
+            IniciarListas();
         }
 
         public UltraGridLayout DisplayLayout { get; }
@@ -171,8 +172,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                var fila = Vista.CurrentCell?.RowIndex ?? -1;
-                return fila >= 0 && fila < Rows.Count ? Rows[fila] : null;
+                return FilaVista(Vista.CurrentCell?.RowIndex ?? -1);
             }
             set => Activar(value, null);
         }
@@ -199,6 +199,7 @@ namespace Infragistics.Win.UltraWinGrid
             Vista.DataSource = Vistas;
             Vistas.ListChanged += CambioDeDatos;
             InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+            PrepararPlantilla();
             MostrarResumenes();
         }
 
@@ -349,7 +350,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class UltraGrid : UltraGridBase
+    public partial class UltraGrid : UltraGridBase
     {
         // La lista que se abre bajo la celda que se edita, y los botones del editor de su columna.
         private readonly Form _lista = new VentanaLista { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual };
@@ -395,7 +396,7 @@ namespace Infragistics.Win.UltraWinGrid
             Vista.CellBeginEdit += (s, e) =>
             {
                 var celda = Celda(e.RowIndex, e.ColumnIndex);
-                var combo = ComboDe(celda.Column);
+                var combo = celda == null ? null : ComboDe(celda.Column);
                 if (e.Cancel || combo == null || Estilo(celda) != ColumnStyle.DropDownList) return;
                 e.Cancel = true;
                 AbrirCombo(combo, celda, Vista.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false));
@@ -460,6 +461,7 @@ namespace Infragistics.Win.UltraWinGrid
                 BeforeSelectChange?.Invoke(this, new BeforeSelectChangeEventArgs(Selected));
                 AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs());
             };
+            IniciarPlantilla();
         }
 
         private UltraCombo _combo;
@@ -791,6 +793,7 @@ namespace Infragistics.Win.UltraWinGrid
             var grid = Layout.Grid;
             var fila = grid.Tabla.NewRow();
             grid.Tabla.Rows.Add(fila);
+            grid.PlantillaAlFinal();
             var nueva = grid.Fila(fila);
             grid.Activar(nueva, null);
             nueva.SinCambios = true;
@@ -980,7 +983,7 @@ namespace Infragistics.Win.UltraWinGrid
             SummaryValues = new SummaryValuesCollection(grid);
         }
 
-        public int Count => _grid.Vistas?.Count ?? 0;
+        public int Count => (_grid.Vistas?.Count ?? 0) - (_grid.Plantilla != null ? 1 : 0);
         public UltraGridRow this[int index] => _grid.Fila(_grid.Vistas[index].Row);
         public SummaryValuesCollection SummaryValues { get; }
 
@@ -1078,7 +1081,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>Una celda: su valor es el de la fila de datos en la columna (o el suyo propio si la columna no está enlazada).</summary>
-    public class UltraGridCell
+    public partial class UltraGridCell
     {
         private object _valor = DBNull.Value;
 
@@ -1127,7 +1130,7 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 if (EnEdicion) return Row.Grid.Vista.EditingControl?.Text ?? Value?.ToString();
-                return Value?.ToString() ?? "";
+                return TextoDe(Value);
             }
         }
 
