@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using Common;
+using MdlContabilidad.Automatizaciones;
 using MdlContabilidad.Movimientos;
 using MdlContabilidad.Parametros;
 
@@ -51,6 +53,14 @@ namespace Contabilidad
                 () => new CON_Costos(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion, datos.gu_mo_eli_proc));
             Agregar(_movimientos, "Asientos contables",
                 () => new CON_Asiento(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.Transaccion));
+            Agregar(_automatizaciones, "Liquidación de primas anticipadas",
+                () => new CON_LiquidacionPrimaAnticipada(new ConnectionInformation
+                {
+                    TraerFiltrado = datos.Traer_Filtrado, Transaction = datos.Transaccion,
+                    SeguroAcceso = new SeguroAcceso { CodigoEmpresa = datos.Acceso.Empresa, CodigoSucursal = datos.Acceso.SucursalMatriz }
+                }, datos.Acceso));
+            Agregar(_automatizaciones, "Proceso de primas anticipadas",
+                () => new FrmProcesoPrimasAnt(datos.Acceso, datos.Traer_Filtrado));
             MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));
             Controls.Add(MainMenuStrip);
         }

@@ -21,7 +21,7 @@ namespace Contabilidad.Tests
             foreach (var tabla in new[] { "CON_PAR", "CON_CXA", "CON_COS", "CON_TDOC", "CON_MOV", "CON_ASI", "ARCHIVO_DIGITAL" })
                 p.Consultar("DELETE FROM " + tabla);
             p.Consultar("INSERT IGNORE INTO CON_TASI VALUES ('0001', 1, 'NOR', 'NORMAL')");
-            p.Consultar("UPDATE CON_COD SET COD_ASICON = '00000000000' WHERE COD_SEGURI = '13' AND COD_DOC = '000001'");
+            p.Consultar("REPLACE INTO CON_COD VALUES ('0001', 1, '13', '000001', 'AS', '00000000000', 'AS', '00000000000', 1)");
             p.Consultar("INSERT INTO CON_PAR VALUES ('0001', 1, '#.#.##.##', 'AS######', '', '', '', 1, @p0, 12, 12, NULL, '_', '.'," +
                         " '_', 0, 0, 'M', '', '', 0, 'C', 0, 0, '', 0, 'Ninguno', @p1)", Ano, grabarYContabilizar);
             p.Consultar("INSERT INTO CON_CXA (CXA_CIA, CXA_SUC, CXA_ANO, CXA_CODIGO, CXA_DES, CXA_TIPO, CXA_NIVEL, CXA_MANEJAGAS) VALUES " +

@@ -45,6 +45,8 @@ namespace Utilidad_Base
 
         public bool VerBtonBuscar { get => _botones["Buscar"].Visible; set => _botones["Buscar"].Visible = value; }
         public bool VerBtonImprimir { get => _botones["Imprimir"].Visible; set => _botones["Imprimir"].Visible = value; }
+        public bool VerBtonModificar { get => _botones["Modificar"].Visible; set => _botones["Modificar"].Visible = value; }
+        public bool VerBtonEliminar { get => _botones["Eliminar"].Visible; set => _botones["Eliminar"].Visible = value; }
 
         private void Boton(string nombre, System.Action accion)
         {
@@ -185,6 +187,9 @@ namespace Utilidad_Base
                     case UltraGrid grid:
                         if (grillas) Utilidad.Datos.LimpiarUltraGrid(grid);
                         break;
+                    case DevExpress.XtraGrid.GridControl grilla:
+                        if (grillas) grilla.DataSource = null;
+                        break;
                     case UltraCombo combo: combo.Value = null; break;
                     case UltraNumericEditor numero: numero.Value = 0; break;
                     case UltraDateTimeEditor fecha: fecha.Value = null; break;
@@ -197,6 +202,23 @@ namespace Utilidad_Base
                         break;
                 }
             }
+        }
+
+        /// <summary>Muestra el aviso de espera en el centro de la pantalla mientras dura un proceso.</summary>
+        public void MostrarSplash(Form forma)
+        {
+            progressPanel1.Location = new System.Drawing.Point((frm_Base_Fill_Panel.Width - progressPanel1.Width) / 2,
+                (frm_Base_Fill_Panel.Height - progressPanel1.Height) / 2);
+            progressPanel1.Visible = true;
+            progressPanel1.BringToFront();
+            forma.Cursor = Cursors.WaitCursor;
+            forma.Refresh();
+        }
+
+        public void OcultarSplash()
+        {
+            progressPanel1.Visible = false;
+            Cursor = Cursors.Default;
         }
 
         public void mensaje(string texto) => stb_mensages.Text = texto;

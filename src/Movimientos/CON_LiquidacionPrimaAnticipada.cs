@@ -63,6 +63,7 @@ namespace MdlContabilidad.Movimientos
         {
             // Llamada necesaria para el diseñador.
             InitializeComponent();
+            dtp_fecha.Value = DateTime.Today;
 
             _traerFiltrado = connectionInformation.TraerFiltrado;
             _transaction = connectionInformation.Transaction;
@@ -428,7 +429,7 @@ namespace MdlContabilidad.Movimientos
             InsertarDataRow(2, _empresa, _sucursal, PrimerasLetras, Convert.ToDateTime(dtp_fecha.Value), Convert.ToDateTime(dtp_fecha.Value).Year);
 
             //Actualizando la secuencia de los asientos
-            InsertarDataRow(3, new object[] { _empresa, _sucursal, 13, "000004", _secNum, "", "NUEVO"});
+            InsertarDataRow(3, new object[] { _empresa, _sucursal, 13, "000004", _secNum, "", "ACU_ACT"});
 
             return PrimerasLetras;
         }
@@ -453,7 +454,7 @@ namespace MdlContabilidad.Movimientos
 
                 // Only the first row supplies the date, description and status, so an empty result
                 // throws and lands in the catch below.
-                reporte.lblFecha.Text = DateTime.Parse(dsParametro.Tables[0].Rows[0]["FECHA"].ToString()).ToString("dd/MM/yyyy hh:mm:ss");
+                reporte.lblFecha.Text = DateTime.Parse(dsParametro.Tables[0].Rows[0]["FECHA"].ToString()).ToString("dd/MM/yyyy HH:mm:ss");
                 reporte.lblDescripcion.Text = dsParametro.Tables[0].Rows[0]["DESCRIPCION"].ToString();
 
                 // A voided entry shows as voided whether or not it was applied; the applied flag

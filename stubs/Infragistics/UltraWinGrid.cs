@@ -832,6 +832,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private bool _hidden;
         private int _width;
+        private string _format;
 
         public UltraGridColumn(string key)
         {
@@ -858,6 +859,7 @@ namespace Infragistics.Win.UltraWinGrid
         public AutoCompleteMode AutoCompleteMode { get; set; }
         public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
         public DefaultableBoolean ShowCalculatingText { get; set; }
+        public ShowInkButton ShowInkButton { get; set; }
         public DefaultableBoolean SupportDataErrorInfo { get; set; }
         public bool UseEditorMaskSettings { get; set; }
         public Activation CellActivation { get; set; }
@@ -869,9 +871,13 @@ namespace Infragistics.Win.UltraWinGrid
         public InvalidValueBehavior InvalidValueBehavior { get; set; }
         public object MinValue { get; set; }
         public Nullable Nullable { get; set; }
-        public Appearance CellAppearance { get; set; }
+        public Appearance CellAppearance { get; set; } = new Appearance();
         public Appearance CellButtonAppearance { get; set; }
-        public string Format { get; set; }
+        public string Format
+        {
+            get => _format;
+            set { _format = value; Aplicar(); }
+        }
         public int MaxWidth { get; set; }
         public int MinWidth { get; set; }
         public string NullText { get; set; }
