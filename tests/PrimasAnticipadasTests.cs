@@ -55,6 +55,9 @@ namespace Contabilidad.Tests
         private static DataTable TablaDeVista(Form vista, int indice) =>
             (DataTable)vista.Controls[0].Controls.OfType<DataGridView>().ElementAt(indice).DataSource;
 
+        /// <summary>La barra de botones de la pantalla.</summary>
+        private static ToolStrip Barra(Control c) => c as ToolStrip ?? c.Controls.Cast<Control>().Select(Barra).FirstOrDefault(b => b != null);
+
         private static CON_LiquidacionPrimaAnticipada Liquidacion(Pantallas p) =>
             p.Abrir<CON_LiquidacionPrimaAnticipada>("Automatizaciones", "Liquidación de primas anticipadas");
 
@@ -135,6 +138,7 @@ namespace Contabilidad.Tests
                 Assert.Equal(new object[] { 2002 }, C<UltraGrid>(forma, "ugPolizas").Rows.Select(f => f.Cells["poliza"].Value));
                 Assert.Equal(new object[] { "PRIMAS VEHICULOS", "PRIMAS ANTICIPADAS" },
                     C<UltraGrid>(forma, "ugDetalleAsiento").Rows.Select(f => f.Cells["NOMBRE"].Value));
+                Assert.True(Barra(forma).Items["btnImprimir"].Enabled);
                 Pantallas.Boton(forma, "Imprimir");
                 var vista = VistaPrevia();
                 Assert.Contains(Hoy.ToString("dd/MM/yyyy") + " 00:00:00", vista.Controls[0].Controls.OfType<Label>().Select(l => l.Text));

@@ -664,7 +664,7 @@ namespace MdlContabilidad.Movimientos
             object[] parametros = { _empresa, _sucursal, dtp_fecha.DateTime.Year, "1", null, "False", 999 };
             bi.DatosBusqueda = parametros;
             bi.Show();
-            BloquearBotones(false, true, false, true, true, true, false, false);
+            BloquearBotones(false, true, false, true, true, false, false, false);
         }
 
         public override void metLimpiarFormaBase()

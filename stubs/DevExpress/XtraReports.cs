@@ -86,7 +86,7 @@ namespace DevExpress.XtraReports.UI
                     var grilla = new DataGridView
                     {
                         ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false,
-                        Width = 850, Height = Math.Min(400, 26 + 22 * tabla.Rows.Count), DataSource = tabla
+                        Width = 850, Height = Math.Min(400, 46 + 22 * tabla.Rows.Count), DataSource = tabla
                     };
                     grilla.DataError += (s, e) => e.ThrowException = false;
                     panel.Controls.Add(grilla);

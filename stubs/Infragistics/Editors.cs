@@ -503,6 +503,14 @@ namespace Infragistics.Win.UltraWinEditors
                 OnTextChanged(e);
                 ValueChanged?.Invoke(this, e);
             };
+            // Vacío, abrir el calendario propone la fecha que guarda el selector: elegir esa misma no lo cambiaría.
+            fecha.DropDown += (s, e) =>
+            {
+                if (!_vacio) return;
+                Vaciar(false);
+                OnTextChanged(e);
+                ValueChanged?.Invoke(this, e);
+            };
         }
 
         public object Value
