@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using MdlContabilidad.Busquedas;
 using MdlContabilidad.Integracion;
+using Common;
+using MdlContabilidad.Automatizaciones;
 using MdlContabilidad.Movimientos;
 using MdlContabilidad.Parametros;
 
@@ -69,6 +71,14 @@ namespace Contabilidad
             Agregar(_integracion, "Documentos y variables",
                 () => new INT_DOCVAR(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion, datos.gu_mo_eli_tranz_proc));
             _integracion.DropDownItems.Add(new ToolStripMenuItem("Parámetros de integración", null, (s, e) => ParametrosIntegracion()));
+            Agregar(_automatizaciones, "Liquidación de primas anticipadas",
+                () => new CON_LiquidacionPrimaAnticipada(new ConnectionInformation
+                {
+                    TraerFiltrado = datos.Traer_Filtrado, Transaction = datos.Transaccion,
+                    SeguroAcceso = new SeguroAcceso { CodigoEmpresa = datos.Acceso.Empresa, CodigoSucursal = datos.Acceso.SucursalMatriz }
+                }, datos.Acceso));
+            Agregar(_automatizaciones, "Proceso de primas anticipadas",
+                () => new FrmProcesoPrimasAnt(datos.Acceso, datos.Traer_Filtrado));
             MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));
             Controls.Add(MainMenuStrip);
             _estado.Items.Add(new ToolStripStatusLabel());
