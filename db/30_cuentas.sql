@@ -40,7 +40,7 @@ CREATE TABLE CON_GXC (
 DELIMITER //
 
 -- "TODO": los códigos (sin literales) y su madre, de los que empiezan como p_cod; "ESPECIFICO": la cuenta p_cod
--- y, en una segunda tabla, sus saldos por mes (el saldo acumula debe menos haber).
+-- y, en una segunda tabla, sus saldos por mes.
 CREATE PROCEDURE CON_CXA_T(IN p_cia VARCHAR(4), IN p_suc INT, IN p_ano INT, IN p_cod VARCHAR(25),
     IN p_modo VARCHAR(20))
 BEGIN
@@ -51,11 +51,7 @@ BEGIN
         LEFT JOIN CON_CXA M ON M.CXA_CIA = C.CXA_CIA AND M.CXA_SUC = C.CXA_SUC AND M.CXA_ANO = C.CXA_ANO
             AND M.CXA_CODIGO = C.CXA_CODCTAMADRE
         WHERE C.CXA_CIA = p_cia AND C.CXA_SUC = p_suc AND C.CXA_ANO = p_ano AND C.CXA_CODIGO = p_cod;
-        SELECT SXC_MES AS MES, SXC_DEBE AS DEBE, SXC_HABER AS HABER,
-               CAST(SUM(SXC_DEBE - SXC_HABER) OVER (ORDER BY SXC_MES) AS DECIMAL(18,2)) AS SALDO
-        FROM CON_SXC
-        WHERE SXC_CIA = p_cia AND SXC_SUC = p_suc AND SXC_ANO = p_ano AND SXC_CTA = p_cod
-        ORDER BY SXC_MES;
+        CALL CON_SALDOS_MES(p_cia, p_suc, p_ano, p_cod, '%');
     ELSE
         SELECT CXA_CODIGO AS CODIGO, CXA_CODCTAMADRE AS MADRE, CXA_DES AS DESCRIPCION
         FROM CON_CXA
@@ -153,15 +149,11 @@ BEGIN
     ORDER BY GAS_COD;
 END //
 
--- Saldos por mes de la cuenta en el centro de costo (el saldo acumula debe menos haber).
+-- Saldos por mes de la cuenta en el centro de costo.
 CREATE PROCEDURE CON_GXC_T(IN p_cia VARCHAR(4), IN p_suc INT, IN p_ano INT, IN p_cta VARCHAR(25),
     IN p_gas VARCHAR(15), IN p_modo VARCHAR(20))
 BEGIN
-    SELECT GXC_MES AS MES, GXC_DEBE AS DEBE, GXC_HABER AS HABER,
-           CAST(SUM(GXC_DEBE - GXC_HABER) OVER (ORDER BY GXC_MES) AS DECIMAL(18,2)) AS SALDO
-    FROM CON_GXC
-    WHERE GXC_CIA = p_cia AND GXC_SUC = p_suc AND GXC_ANO = p_ano AND GXC_CTA = p_cta AND GXC_GAS = p_gas
-    ORDER BY GXC_MES;
+    CALL CON_SALDOS_MES(p_cia, p_suc, p_ano, p_cta, p_gas);
 END //
 
 DELIMITER ;

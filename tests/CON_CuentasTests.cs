@@ -15,7 +15,7 @@ namespace Contabilidad.Tests
         private static (Pantallas, CON_Cuentas) Abrir()
         {
             var p = new Pantallas();
-            foreach (var tabla in new[] { "CON_PAR", "CON_CXA", "CON_ACLA", "CON_TCLA", "CON_VCLA", "CON_SXC", "CON_GXC", "CON_COS" })
+            foreach (var tabla in new[] { "CON_PAR", "CON_CXA", "CON_ACLA", "CON_TCLA", "CON_VCLA", "CON_SXC", "CON_GXC", "CON_COS", "CON_MOV", "CON_ASI" })
                 p.Consultar("DELETE FROM " + tabla);
             p.Consultar("INSERT INTO CON_PAR VALUES ('0001', 1, '#.#.##', '######', '', '', '', 1, 2026, 1, 12," +
                         " NULL, '_', '.', '_', 0, 0, 'M', '', '', 0, 'C', 0, 0, '', 0, 'Ninguno', 0)");
@@ -127,7 +127,12 @@ namespace Contabilidad.Tests
             var (p, forma) = Abrir();
             using (p)
             {
-                p.Consultar("INSERT INTO CON_SXC VALUES ('0001', 1, 2026, '11', 1, 100, 30), ('0001', 1, 2026, '11', 2, 50, 0)");
+                p.Consultar("INSERT INTO CON_SXC VALUES ('0001', 1, 2026, '11', 1, 100, 30)");
+                // Un asiento contabilizado de febrero en una cuenta hija suma al saldo de la cuenta.
+                p.Consultar("INSERT INTO CON_ASI (ASI_CIA, ASI_SUC, ASI_CODIGO, ASI_ANO, ASI_FECHA, ASI_CODTASI, ASI_CODSISGEN," +
+                            " ASI_DOCSISGEN, ASI_APLICADO) VALUES ('0001', 1, 'SALDO1', 2026, '2026-02-10', 'NOR', '13', '000001', 1)");
+                p.Consultar("INSERT INTO CON_MOV (MOV_CIA, MOV_SUC, MOV_ANO, MOV_ASI, MOV_INDICE, MOV_CTA, MOV_SEC, MOV_FECHA, MOV_DEBITO)" +
+                            " VALUES ('0001', 1, 2026, 'SALDO1', 1, '1101', 1, '2026-02-10', 50)");
                 p.Consultar("INSERT INTO CON_COS (GAS_CIA, GAS_SUC, GAS_ANO, GAS_COD, GAS_DES) VALUES ('0001', 1, 2026, '01', 'VENTAS')");
                 p.Consultar("INSERT INTO CON_GXC VALUES ('0001', 1, 2026, '11', '01', 1, 40, 10)");
                 Cargar(p, forma, "11");
