@@ -45,6 +45,8 @@ namespace Utilidad_Base
 
         public bool VerBtonBuscar { get => _botones["Buscar"].Visible; set => _botones["Buscar"].Visible = value; }
         public bool VerBtonImprimir { get => _botones["Imprimir"].Visible; set => _botones["Imprimir"].Visible = value; }
+        public bool VerBtonModificar { get => _botones["Modificar"].Visible; set => _botones["Modificar"].Visible = value; }
+        public bool VerBtonEliminar { get => _botones["Eliminar"].Visible; set => _botones["Eliminar"].Visible = value; }
 
         private void Boton(string nombre, System.Action accion)
         {
