@@ -81,6 +81,10 @@ namespace Contabilidad
                 () => new FrmProcesoPrimasAnt(datos.Acceso, datos.Traer_Filtrado));
             Agregar(_automatizaciones, "Asientos de primas anticipadas y reaseguro",
                 () => new GenAsientoPrimasAnticipadas(datos.Acceso, datos.Traer_Filtrado, datos.Transaccion));
+            Agregar(_automatizaciones, "Asiento de reservas de riesgo en curso",
+                () => new GenAsientoRRC(datos.Transaccion, datos.Traer_Filtrado, datos.Acceso));
+            Agregar(_automatizaciones, "Liberación de reservas de riesgo en curso",
+                () => new GenAsientoLiberacionRRC(datos.Transaccion, datos.Traer_Filtrado, datos.Acceso));
             MainMenuStrip.Items.Add(new ToolStripMenuItem("Salir", null, (s, e) => Close()));
             Controls.Add(MainMenuStrip);
             _estado.Items.Add(new ToolStripStatusLabel());

@@ -62,7 +62,8 @@ namespace Contabilidad.Tests
                             " VALUES ('0001', 1, '13', '000005', 'RP', '00000000000', 1)");
                 var codigo = Poliza(p, 9101);
                 p.Consultar("INSERT INTO SOL_SEGURO_POLIZAS_COASEGUROS VALUES ('0001', 1, 91, 9101, 0, 'C1', 20)");
-                p.Consultar("INSERT INTO SOL_SEGURO_POLIZA_FACULTATIVOS VALUES ('0001', 1, 91, 9101, 0, 56, 'R1', 30)");
+                p.Consultar("INSERT INTO SOL_SEGURO_POLIZA_FACULTATIVOS (ciaId, sucursal, ramo, poliza, anexo, id_facultativo, reasegurador, porcentaje) " +
+                            "VALUES ('0001', 1, 91, 9101, 0, 56, 'R1', 30)");
                 p.Consultar("INSERT INTO SOL_SEGURO_POLIZAS_BROKERS (ciaId, sucursal, ramo, poliza, anexo, broker, comision) VALUES ('0001', 1, 91, 9101, 0, 15, 10)");
                 var forma = BuscarYMarcar(p, codigo);
 

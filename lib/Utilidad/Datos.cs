@@ -81,6 +81,18 @@ namespace Utilidad
             combo.DataSource = table;
         }
 
+        /// <summary>Los meses del año: "numero" (1 a 12) y "nombre" ("Enero" a "Diciembre").</summary>
+        public static DataTable TablaMeses()
+        {
+            var meses = new DataTable("Meses");
+            meses.Columns.Add("numero", typeof(int));
+            meses.Columns.Add("nombre", typeof(string));
+            var nombres = new[] { "Enero", "Febrero", "Marzo", "Abril", "Mayo", "Junio", "Julio", "Agosto", "Septiembre",
+                                  "Octubre", "Noviembre", "Diciembre" };
+            for (var i = 0; i < nombres.Length; i++) meses.Rows.Add(i + 1, nombres[i]);
+            return meses;
+        }
+
         /// <summary>La acción con que se graba una fila según su estado.</summary>
         public static string AccionRow(DataRowState state)
         {

@@ -16,5 +16,6 @@ namespace MdlContabilidad.Properties
         internal static System.Drawing.Bitmap sign_2_add => (System.Drawing.Bitmap)ResourceManager.GetObject("sign_2_add", Culture);
         internal static System.Drawing.Bitmap FindHS => (System.Drawing.Bitmap)ResourceManager.GetObject("FindHS", Culture);
         internal static System.Drawing.Bitmap ZoomHS => (System.Drawing.Bitmap)ResourceManager.GetObject("ZoomHS", Culture);
+        internal static System.Drawing.Bitmap excel16 => (System.Drawing.Bitmap)ResourceManager.GetObject("excel16", Culture);
     }
 }
