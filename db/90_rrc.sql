@@ -169,6 +169,23 @@ BEGIN
     DROP TEMPORARY TABLE tmp_empresas;
 END //
 
+-- Las reservas de tmp_reservas, y las líneas de tmp_lineas y sus empresas; con p_empresasAntes, las empresas antes que
+-- las líneas (el orden con que la pantalla lee lo grabado).
+CREATE PROCEDURE SOL_SEGURO_RRC_RESULTADOS(IN p_empresasAntes TINYINT(1))
+BEGIN
+    SELECT * FROM tmp_reservas ORDER BY empresa, sucursal, ramo, codigo_poliza;
+    IF p_empresasAntes THEN
+        SELECT EMP_CODIGO AS empresa, EMP_NOMBRE AS nombre FROM GEN_EMPRESA
+        WHERE EMP_CODIGO IN (SELECT empresa FROM tmp_lineas) ORDER BY EMP_CODIGO;
+    END IF;
+    SELECT empresa, sucursal, asiento, fecha, CUENTA, NOMBRE, CONCEPTO, DEBITO, CREDITO
+    FROM tmp_lineas ORDER BY empresa, sucursal, indice;
+    IF NOT p_empresasAntes THEN
+        SELECT EMP_CODIGO AS empresa, EMP_NOMBRE AS nombre FROM GEN_EMPRESA
+        WHERE EMP_CODIGO IN (SELECT empresa FROM tmp_lineas) ORDER BY EMP_CODIGO;
+    END IF;
+END //
+
 -- Constitución de las reservas al corte. Consulta (p_generaAsiento falso): las reservas por póliza, las líneas del
 -- asiento y las empresas. Con p_generaAsiento: graba el asiento, guarda las reservas, registra el corte (opción 2) y
 -- devuelve las reservas, las empresas y las líneas, en ese orden. Un corte ya cerrado no se vuelve a grabar.
@@ -203,19 +220,8 @@ BEGIN
         JOIN (SELECT DISTINCT empresa, sucursal, asiento FROM tmp_lineas) L
             ON L.empresa = R.empresa AND L.sucursal = R.sucursal;
         CALL SOL_CON_FECHA_ASIENTOS_AME(p_fechaCorte, 'RESERVAS RRC', 2, 'A');
-
-        SELECT * FROM tmp_reservas ORDER BY empresa, sucursal, ramo, codigo_poliza;
-        SELECT EMP_CODIGO AS empresa, EMP_NOMBRE AS nombre FROM GEN_EMPRESA
-        WHERE EMP_CODIGO IN (SELECT empresa FROM tmp_lineas) ORDER BY EMP_CODIGO;
-        SELECT empresa, sucursal, asiento, fecha, CUENTA, NOMBRE, CONCEPTO, DEBITO, CREDITO
-        FROM tmp_lineas ORDER BY empresa, sucursal, indice;
-    ELSE
-        SELECT * FROM tmp_reservas ORDER BY empresa, sucursal, ramo, codigo_poliza;
-        SELECT empresa, sucursal, asiento, fecha, CUENTA, NOMBRE, CONCEPTO, DEBITO, CREDITO
-        FROM tmp_lineas ORDER BY empresa, sucursal, indice;
-        SELECT EMP_CODIGO AS empresa, EMP_NOMBRE AS nombre FROM GEN_EMPRESA
-        WHERE EMP_CODIGO IN (SELECT empresa FROM tmp_lineas) ORDER BY EMP_CODIGO;
     END IF;
+    CALL SOL_SEGURO_RRC_RESULTADOS(p_generaAsiento);
     DROP TEMPORARY TABLE tmp_reservas;
     DROP TEMPORARY TABLE tmp_lineas;
 END //
@@ -263,11 +269,7 @@ BEGIN
             SELECT DISTINCT asiento FROM tmp_lineas ORDER BY asiento;
         END IF;
     ELSE
-        SELECT * FROM tmp_reservas ORDER BY empresa, sucursal, ramo, codigo_poliza;
-        SELECT empresa, sucursal, asiento, fecha, CUENTA, NOMBRE, CONCEPTO, DEBITO, CREDITO
-        FROM tmp_lineas ORDER BY empresa, sucursal, indice;
-        SELECT EMP_CODIGO AS empresa, EMP_NOMBRE AS nombre FROM GEN_EMPRESA
-        WHERE EMP_CODIGO IN (SELECT empresa FROM tmp_lineas) ORDER BY EMP_CODIGO;
+        CALL SOL_SEGURO_RRC_RESULTADOS(FALSE);
     END IF;
     DROP TEMPORARY TABLE tmp_reservas;
     DROP TEMPORARY TABLE tmp_lineas;
