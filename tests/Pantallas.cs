@@ -126,13 +126,13 @@ namespace Contabilidad.Tests
                 // Se insiste en cada tic hasta que el cuadro se cierra; solo entonces se gasta la ruta.
                 if (_cuadrosDeArchivo.Add(dialogo)) dialogo.FormClosed += (s, a) => _archivos.Dequeue();
                 dialogo.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = _archivos.Peek();
-                // Al aceptar, el cuadro espera el candado de su hilo de miniaturas, que a su vez espera a este hilo: se
-                // pulsa solo con el candado libre y tomado aquí; si no, en el próximo tic.
+                // Al aceptar, el cuadro espera el candado de su hilo de miniaturas (el de la carpeta a la vista), que a su
+                // vez espera a este hilo: se pulsa solo con ese candado libre y tomado aquí; si no, en el próximo tic.
                 var vista = dialogo.Controls.Cast<Control>().SelectMany(Todos).Single(c => c.GetType().Name == "MWFFileView");
-                var miniaturas = vista.GetType().GetField("thumbCreator", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vista);
-                var candado = miniaturas?.GetType().GetField("lockobject", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(miniaturas) ?? new object();
                 dialogo.BeginInvoke((Action)(() =>
                 {
+                    var miniaturas = vista.GetType().GetField("thumbCreator", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vista);
+                    var candado = miniaturas?.GetType().GetField("lockobject", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(miniaturas) ?? new object();
                     if (!System.Threading.Monitor.TryEnter(candado)) return;
                     try { aceptar.PerformClick(); }
                     finally { System.Threading.Monitor.Exit(candado); }
