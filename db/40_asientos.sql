@@ -127,6 +127,27 @@ BEGIN
     END IF;
 END //
 
+-- Reserva el número siguiente del consecutivo acumulado del documento p_doc del sistema 13 y devuelve el código del
+-- asiento (su constante y ese número); sin consecutivo activo, el error nombra los asientos (p_asientos).
+CREATE PROCEDURE CON_COD_SIGUIENTE(IN p_cia VARCHAR(4), IN p_suc INT, IN p_doc VARCHAR(6), IN p_asientos VARCHAR(100),
+    OUT p_codigo VARCHAR(20))
+BEGIN
+    DECLARE v_constante VARCHAR(20);
+    DECLARE v_secuencia VARCHAR(11);
+
+    SELECT COD_CARACU, COD_ASIACU INTO v_constante, v_secuencia FROM CON_COD
+    WHERE COD_CIA = p_cia AND COD_SUC = p_suc AND COD_SEGURI = '13' AND COD_DOC = p_doc AND COD_ACTIVO = 1
+    FOR UPDATE;
+    IF v_constante IS NULL THEN
+        SET @mensaje = CONCAT('No existe el consecutivo de asientos de ', p_asientos, ' (sistema 13, documento ', p_doc, ')');
+        SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = @mensaje;
+    END IF;
+    SET v_secuencia = LPAD(CAST(v_secuencia AS UNSIGNED) + 1, LENGTH(v_secuencia), '0');
+    SET p_codigo = CONCAT(v_constante, v_secuencia);
+    UPDATE CON_COD SET COD_ASIACU = v_secuencia
+    WHERE COD_CIA = p_cia AND COD_SUC = p_suc AND COD_SEGURI = '13' AND COD_DOC = p_doc;
+END //
+
 -- Consecutivo del código auxiliar por tipo de asiento: no hay consecutivos auxiliares, el código se escribe a mano.
 CREATE PROCEDURE CON_DCTA_ACT(IN p_cia VARCHAR(4), IN p_suc INT, IN p_codtasi VARCHAR(3), IN p_ano INT, IN p_mes INT,
     IN p_libre VARCHAR(20), IN p_modo VARCHAR(20))

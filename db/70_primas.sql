@@ -212,8 +212,6 @@ BEGIN
     DECLARE v_incidencia INT;
     DECLARE v_fecha DATE;
     DECLARE v_des VARCHAR(300);
-    DECLARE v_constante VARCHAR(20);
-    DECLARE v_secuencia VARCHAR(11);
     DECLARE v_codigo VARCHAR(20);
     DECLARE c_asientos CURSOR FOR
         SELECT DISTINCT empresa, sucursal, ramo, poliza, anexo, incidencia, fecha, descripcion
@@ -270,18 +268,7 @@ BEGIN
             asientos: LOOP
                 FETCH c_asientos INTO v_cia, v_suc, v_ramo, v_poliza, v_anexo, v_incidencia, v_fecha, v_des;
                 IF v_fin THEN LEAVE asientos; END IF;
-                SET v_constante = NULL;
-                SELECT COD_CARACU, COD_ASIACU INTO v_constante, v_secuencia FROM CON_COD
-                WHERE COD_CIA = v_cia AND COD_SUC = v_suc AND COD_SEGURI = '13' AND COD_DOC = '000004' AND COD_ACTIVO = 1
-                FOR UPDATE;
-                IF v_constante IS NULL THEN
-                    SIGNAL SQLSTATE '45000'
-                        SET MESSAGE_TEXT = 'No existe el consecutivo de asientos de primas anticipadas (sistema 13, documento 000004)';
-                END IF;
-                SET v_secuencia = LPAD(CAST(v_secuencia AS UNSIGNED) + 1, LENGTH(v_secuencia), '0');
-                SET v_codigo = CONCAT(v_constante, v_secuencia);
-                UPDATE CON_COD SET COD_ASIACU = v_secuencia
-                WHERE COD_CIA = v_cia AND COD_SUC = v_suc AND COD_SEGURI = '13' AND COD_DOC = '000004';
+                CALL CON_COD_SIGUIENTE(v_cia, v_suc, '000004', 'primas anticipadas', v_codigo);
                 UPDATE tmp_asientos SET asiento = v_codigo
                 WHERE empresa = v_cia AND sucursal = v_suc AND ramo = v_ramo AND poliza = v_poliza AND anexo = v_anexo
                     AND incidencia = v_incidencia;

@@ -199,8 +199,6 @@ CREATE PROCEDURE SOL_SEGURO_ASIENTO_PLANTILLA(IN p_cia VARCHAR(4), IN p_suc INT,
     IN p_des VARCHAR(300), IN p_clasificacion VARCHAR(50), OUT p_codigo VARCHAR(20))
 BEGIN
     DECLARE v_plantilla INT;
-    DECLARE v_constante VARCHAR(20);
-    DECLARE v_secuencia VARCHAR(11);
 
     SET p_codigo = NULL;
     IF (SELECT COUNT(*) FROM tmp_montos) > 0 THEN
@@ -211,16 +209,7 @@ BEGIN
                 ' en la sucursal ', p_suc);
             SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = @mensaje;
         END IF;
-        SELECT COD_CARACU, COD_ASIACU INTO v_constante, v_secuencia FROM CON_COD
-        WHERE COD_CIA = p_cia AND COD_SUC = p_suc AND COD_SEGURI = '13' AND COD_DOC = '000005' AND COD_ACTIVO = 1
-        FOR UPDATE;
-        IF v_constante IS NULL THEN
-            SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'No existe el consecutivo de asientos de reaseguro (sistema 13, documento 000005)';
-        END IF;
-        SET v_secuencia = LPAD(CAST(v_secuencia AS UNSIGNED) + 1, LENGTH(v_secuencia), '0');
-        SET p_codigo = CONCAT(v_constante, v_secuencia);
-        UPDATE CON_COD SET COD_ASIACU = v_secuencia
-        WHERE COD_CIA = p_cia AND COD_SUC = p_suc AND COD_SEGURI = '13' AND COD_DOC = '000005';
+        CALL CON_COD_SIGUIENTE(p_cia, p_suc, '000005', 'reaseguro', p_codigo);
 
         INSERT INTO CON_MOV (MOV_CIA, MOV_SUC, MOV_ANO, MOV_ASI, MOV_INDICE, MOV_CTA, MOV_SEC, MOV_DES, MOV_FECHA,
             MOV_DEBITO, MOV_CREDITO)

@@ -126,8 +126,6 @@ BEGIN
     DECLARE v_n INT;
     DECLARE v_cia VARCHAR(4);
     DECLARE v_suc INT;
-    DECLARE v_constante VARCHAR(20);
-    DECLARE v_secuencia VARCHAR(11);
     DECLARE v_codigo VARCHAR(20);
 
     IF (SELECT COUNT(*) FROM (SELECT empresa FROM tmp_lineas GROUP BY empresa, sucursal
@@ -142,18 +140,7 @@ BEGIN
     SELECT COUNT(*) INTO v_n FROM tmp_empresas;
     WHILE v_i <= v_n DO
         SELECT empresa, sucursal INTO v_cia, v_suc FROM tmp_empresas WHERE n = v_i;
-        SET v_constante = NULL;
-        SELECT COD_CARACU, COD_ASIACU INTO v_constante, v_secuencia FROM CON_COD
-        WHERE COD_CIA = v_cia AND COD_SUC = v_suc AND COD_SEGURI = '13' AND COD_DOC = '000038' AND COD_ACTIVO = 1
-        FOR UPDATE;
-        IF v_constante IS NULL THEN
-            SIGNAL SQLSTATE '45000'
-                SET MESSAGE_TEXT = 'No existe el consecutivo de asientos de reservas de riesgo en curso (sistema 13, documento 000038)';
-        END IF;
-        SET v_secuencia = LPAD(CAST(v_secuencia AS UNSIGNED) + 1, LENGTH(v_secuencia), '0');
-        SET v_codigo = CONCAT(v_constante, v_secuencia);
-        UPDATE CON_COD SET COD_ASIACU = v_secuencia
-        WHERE COD_CIA = v_cia AND COD_SUC = v_suc AND COD_SEGURI = '13' AND COD_DOC = '000038';
+        CALL CON_COD_SIGUIENTE(v_cia, v_suc, '000038', 'reservas de riesgo en curso', v_codigo);
         UPDATE tmp_lineas SET asiento = v_codigo WHERE empresa = v_cia AND sucursal = v_suc;
         INSERT INTO CON_ASI (ASI_CIA, ASI_SUC, ASI_CODIGO, ASI_ANO, ASI_DES, ASI_FECHA, ASI_CODTASI, ASI_HECPOR,
             ASI_APLICADO, ASI_CODSISGEN, ASI_DOCSISGEN, ASI_TOTDEB, ASI_TOTCRE)
