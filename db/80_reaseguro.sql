@@ -1,48 +1,19 @@
 -- Asientos de primas anticipadas con el reparto del reaseguro (GenAsientoPrimasAnticipadas). Las pólizas, sus ramos,
 -- coberturas, coaseguros, colocaciones, brokers y primas anticipadas vienen del sistema de seguros; la pantalla rehace
--- lo cedido de cada cuota (scEntities) y sus procedimientos generan los asientos. Las tablas que también crea
--- 70_primas.sql se crean aquí solo si faltan, con sus mismas columnas obligatorias, y se les agregan las de aquí.
+-- lo cedido de cada cuota (scEntities) y sus procedimientos generan los asientos. A las tablas que crea 70_primas.sql
+-- (ramos, pólizas y sus primas anticipadas) se les agregan aquí las columnas que faltan.
 --
 -- Los asientos salen de la plantilla "ASIENTOS PRIMAS ANTICIPADAS" (Parámetros → Plantillas de asientos) de la
 -- sucursal, con sus líneas de clasificación PRODUCCION (la prima de la cuota entra en producción), REASEGURO (lo cedido
 -- a cada participante) y BROKER (la comisión de cada broker). Cada línea lleva el monto en su lado (debe o haber); un
 -- "%" en la cuenta se cambia por el ramo con dos dígitos.
 
-CREATE TABLE IF NOT EXISTS SOL_SEGURO_REF_RAMOS (
-    ramo INT NOT NULL PRIMARY KEY,
-    titulo VARCHAR(100) NOT NULL
-);
 -- El porcentaje de la prima neta retenida que toma el contrato de cuota parte del ramo.
 ALTER TABLE SOL_SEGURO_REF_RAMOS ADD COLUMN IF NOT EXISTS cuota_parte DECIMAL(9,4) NOT NULL DEFAULT 0;
 
-CREATE TABLE IF NOT EXISTS SOL_SEGURO_POLIZAS (
-    ciaId VARCHAR(4) NOT NULL,
-    sucursal INT NOT NULL,
-    ramo INT NOT NULL,
-    poliza INT NOT NULL,
-    anexo INT NOT NULL,
-    codigo_poliza VARCHAR(30) NOT NULL,
-    fecha_emision DATE NOT NULL,
-    vigencia_desde DATE NOT NULL,
-    vigencia_hasta DATE NOT NULL,
-    prima_neta DECIMAL(18,2) NOT NULL DEFAULT 0,
-    PRIMARY KEY (ciaId, sucursal, ramo, poliza, anexo)
-);
 -- La parte de la prima neta que es de las coberturas de cláusula.
 ALTER TABLE SOL_SEGURO_POLIZAS ADD COLUMN IF NOT EXISTS prima_cobertura_clausula DECIMAL(18,2) NOT NULL DEFAULT 0;
 
-CREATE TABLE IF NOT EXISTS SOL_SEGURO_POLIZAS_ANTICIPADAS (
-    ciaId VARCHAR(4) NOT NULL,
-    sucursal INT NOT NULL,
-    ramo INT NOT NULL,
-    poliza INT NOT NULL,
-    anexo INT NOT NULL,
-    incidencia INT NOT NULL,
-    vigencia_desde DATE NOT NULL,
-    vigencia_hasta DATE NOT NULL,
-    prima_neta DECIMAL(18,2) NOT NULL DEFAULT 0,
-    PRIMARY KEY (ciaId, sucursal, ramo, poliza, anexo, incidencia)
-);
 -- factor: la parte de la prima de la póliza que es de la cuota; asiento_produccion: el asiento que la ingresó.
 ALTER TABLE SOL_SEGURO_POLIZAS_ANTICIPADAS ADD COLUMN IF NOT EXISTS suma_asegurada DECIMAL(18,2) NOT NULL DEFAULT 0,
     ADD COLUMN IF NOT EXISTS factor DECIMAL(18,8) NOT NULL DEFAULT 0,
