@@ -52,7 +52,6 @@ namespace Contabilidad.Tests
             var (p, forma) = Abrir();
             using (p)
             {
-                Pantallas.Boton(forma, "Nuevo");
                 C<UltraTextEditor>(forma, "txt_Des").Text = "PAGO A PROVEEDORES";
                 C<Button>(forma, "bton_detalle").PerformClick();
                 var grid = Grilla(forma);
@@ -76,7 +75,6 @@ namespace Contabilidad.Tests
         /// <summary>Guarda un asiento nuevo con las líneas dadas (cuenta, columna, importe); devuelve los mensajes.</summary>
         private static string Guardar(Pantallas p, CON_Asiento forma, params (string cuenta, string columna, string importe)[] lineas)
         {
-            Pantallas.Boton(forma, "Nuevo");
             C<UltraTextEditor>(forma, "txt_Des").Text = "PRUEBA";
             C<Button>(forma, "bton_detalle").PerformClick();
             foreach (var (cuenta, columna, importe) in lineas) Linea(Grilla(forma), cuenta, columna, importe);
@@ -288,7 +286,6 @@ namespace Contabilidad.Tests
                     hoja.Cell(3, 3).Value = 75.5;
                     libro.SaveAs(ruta);
                 }
-                Pantallas.Boton(forma, "Nuevo");
                 C<UltraTextEditor>(forma, "txt_Des").Text = "IMPORTADO";
                 C<Button>(forma, "bton_detalle").PerformClick();
                 p.ResponderArchivo(ruta);
@@ -311,7 +308,6 @@ namespace Contabilidad.Tests
             {
                 var ruta = Path.Combine(Path.GetTempPath(), "factura_proveedor.txt");
                 File.WriteAllText(ruta, "FACTURA 123");
-                Pantallas.Boton(forma, "Nuevo");
                 C<UltraTextEditor>(forma, "txt_Des").Text = "CON FACTURA";
                 var pestanas = C<DevExpress.XtraTab.XtraTabControl>(forma, "tabControl");
                 pestanas.SelectedTabPage = C<DevExpress.XtraTab.XtraTabPage>(forma, "tpAdjuntos");

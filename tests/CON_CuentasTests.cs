@@ -29,12 +29,12 @@ namespace Contabilidad.Tests
 
         private static T C<T>(Form forma, string nombre) where T : Control => Pantallas.Campo<T>(forma, nombre);
 
-        /// <summary>Escribe el código como una persona: entra en la caja, lo escribe y pasa a la descripción.</summary>
+        /// <summary>Escribe el código como una persona (en la caja si no es de solo lectura) y pasa a la descripción.</summary>
         private static void Codigo(Form forma, string codigo)
         {
             var caja = C<UltraMaskedEdit>(forma, "_txtCtaCodMaskI");
             caja.Focus();
-            caja.Value = codigo;
+            if (!caja.ReadOnly) caja.Value = codigo;
             C<UltraTextEditor>(forma, "_txtCtaDes").Focus();
             Application.DoEvents();
         }
@@ -101,6 +101,14 @@ namespace Contabilidad.Tests
                 Assert.Equal("CAJA Y BANCOS", Valor(p, "CXA_DES", "11"));
                 Assert.Equal(true, Valor(p, "CXA_MANEJAGAS", "11"));
                 Assert.Equal("NCO", p.Consultar("SELECT ACLA_VCLA FROM CON_ACLA WHERE ACLA_CTA = '11'").Rows[0][0]);
+                // Después, otra cuenta nueva en la misma ventana.
+                Pantallas.Boton(forma, "Nuevo");
+                Pestana(forma, 0);
+                Codigo(forma, "1102");
+                C<UltraTextEditor>(forma, "_txtCtaDes").Text = "bancos";
+                Pantallas.Boton(forma, "Guardar");
+                Assert.Equal("BANCOS", Valor(p, "CXA_DES", "1102"));
+                Assert.Empty(p.Dialogos);
             }
         }
 

@@ -229,26 +229,55 @@ namespace Contabilidad.Tests
             }
         }
 
+        /// <summary>El documento 000009 guardado con las variables TOT y FEC, abierto con la búsqueda.</summary>
+        private static INT_DOCVAR DocumentoBuscado(Pantallas p)
+        {
+            p.Consultar("INSERT INTO CON_DOCGEN (DOC_CIA, DOC_SUC, DOC_SIS, DOC_COD, DOC_DESCCORTA, DOC_DES, DOC_TABLA, DOC_CODIGO)" +
+                        " VALUES ('0001', 1, '20', '000009', 'FAC', 'FACTURA', 'SOL_PRUEBA', 'PRU_NUMERO')");
+            p.Consultar("INSERT INTO CON_VAR (VAR_CIA, VAR_SUC, VAR_SIS, VAR_DOC, VAR_COD, VAR_DES, VAR_TIPO, VAR_CAMPO, VAR_MAESTRO)" +
+                        " VALUES ('0001', 1, '20', '000009', 'TOT', 'TOTAL', 'N', 'PRU_TOTAL', 'MA')," +
+                        " ('0001', 1, '20', '000009', 'FEC', 'FECHA', 'F', 'PRU_FECHA', 'MA')");
+            var forma = p.Abrir<INT_DOCVAR>("Integración", "Documentos y variables");
+            Pantallas.Boton(forma, "Buscar");
+            p.Elegir("20");
+            return forma;
+        }
+
         [Fact]
         public void Documento_SeBuscaYSeElimina()
         {
             using (var p = ParaDocumentos())
             {
-                p.Consultar("INSERT INTO CON_DOCGEN (DOC_CIA, DOC_SUC, DOC_SIS, DOC_COD, DOC_DESCCORTA, DOC_DES, DOC_TABLA, DOC_CODIGO)" +
-                            " VALUES ('0001', 1, '20', '000009', 'FAC', 'FACTURA', 'SOL_PRUEBA', 'PRU_NUMERO')");
-                p.Consultar("INSERT INTO CON_VAR (VAR_CIA, VAR_SUC, VAR_SIS, VAR_DOC, VAR_COD, VAR_DES, VAR_TIPO, VAR_CAMPO, VAR_MAESTRO)" +
-                            " VALUES ('0001', 1, '20', '000009', 'TOT', 'TOTAL', 'N', 'PRU_TOTAL', 'MA')");
-                var forma = p.Abrir<INT_DOCVAR>("Integración", "Documentos y variables");
-                Pantallas.Boton(forma, "Buscar");
-                p.Elegir("20");
+                var forma = DocumentoBuscado(p);
                 Assert.Equal("SOL_PRUEBA", C<UltraTextEditor>(forma, "txt_docTabla").Text);
                 Assert.Equal("PRU_NUMERO", C<UltraCombo>(forma, "cbo_docCodigo").Text);
-                Assert.Equal("TOTAL", C<UltraGrid>(forma, "ugWinVariables").Rows[0].Cells["DESCRIPCIÓN"].Value);
+                Assert.Contains(C<UltraGrid>(forma, "ugWinVariables").Rows, f => "TOTAL".Equals(f.Cells["DESCRIPCIÓN"].Value));
                 p.Responder(DialogResult.Yes);
                 Pantallas.Boton(forma, "Eliminar");
                 Assert.Equal("Datos Eliminados", Pantallas.Estado(forma));
                 Assert.Equal(0, p.Consultar("SELECT * FROM CON_DOCGEN WHERE DOC_SIS = '20'").Rows.Count);
                 Assert.Equal(0, p.Consultar("SELECT * FROM CON_VAR WHERE VAR_SIS = '20'").Rows.Count);
+                Quitar(p);
+            }
+        }
+
+        [Fact]
+        public void Documento_SuprTrasElegirUnaVariableEnSuSelectorLaBorraDeLaBase()
+        {
+            using (var p = ParaDocumentos())
+            {
+                var forma = DocumentoBuscado(p);
+                Pantallas.Boton(forma, "Modificar");
+                var grid = C<UltraGrid>(forma, "ugWinVariables");
+                var queda = grid.Rows[0].Cells["CÓDIGO"].Value;
+                var vista = grid.Controls.OfType<DataGridView>().Single();
+                var selector = vista.GetCellDisplayRectangle(-1, 1, false);
+                Pantallas.Clic(vista, selector.X + 4, selector.Y + 4);
+                p.Responder(DialogResult.Yes);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vista, new object[] { new KeyEventArgs(Keys.Delete) });
+                Application.DoEvents();
+                Assert.Contains("de la base de datos", p.Dialogos.Single());
+                Assert.Equal(queda, p.Consultar("SELECT GROUP_CONCAT(VAR_COD) FROM CON_VAR WHERE VAR_SIS = '20'").Rows[0][0]);
                 Quitar(p);
             }
         }

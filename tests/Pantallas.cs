@@ -43,11 +43,13 @@ namespace Contabilidad.Tests
 
         public static T Campo<T>(Control forma, string nombre) where T : Control => (T)forma.Controls.Find(nombre, true).Single();
 
-        /// <summary>Pulsa un botón de la barra de la pantalla.</summary>
+        /// <summary>Pulsa un botón de la barra de la pantalla, que una persona solo puede pulsar habilitado.</summary>
         public static void Boton(Form forma, string nombre)
         {
-            forma.Controls.Cast<Control>().SelectMany(Todos).OfType<ToolStrip>()
-                .SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == "btn" + nombre).PerformClick();
+            var boton = forma.Controls.Cast<Control>().SelectMany(Todos).OfType<ToolStrip>()
+                .SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == "btn" + nombre);
+            Assert.True(boton.Enabled, nombre + " está deshabilitado");
+            boton.PerformClick();
             Application.DoEvents();
         }
 
@@ -157,14 +159,24 @@ namespace Contabilidad.Tests
             }
         }
 
-        /// <summary>Elige en una celda que se edita con un combo el elemento con ese texto.</summary>
+        /// <summary>Elige en una celda que se edita con un combo el elemento con ese texto: un clic en la celda la edita.</summary>
         public static void ElegirEnCelda(UltraGrid grid, int fila, string columna, string texto)
         {
             var vista = grid.Controls.OfType<DataGridView>().Single();
+            vista.Focus();
             vista.CurrentCell = vista.Rows[fila].Cells[columna];
-            vista.BeginEdit(true);
-            Application.DoEvents();
+            var area = vista.GetCellDisplayRectangle(vista.Columns[columna].Index, fila, false);
+            Clic(vista, area.X + 4, area.Y + 4);
             grid.Controls.OfType<UltraCombo>().Single(c => c.Visible).Text = texto;
+            Application.DoEvents();
+        }
+
+        /// <summary>Un clic con el ratón en ese punto de la grilla.</summary>
+        public static void Clic(DataGridView vista, int x, int y)
+        {
+            var clic = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+            foreach (var evento in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(evento, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vista, new object[] { clic });
             Application.DoEvents();
         }
 

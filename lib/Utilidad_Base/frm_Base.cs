@@ -108,7 +108,7 @@ namespace Utilidad_Base
             Habilitar("Guardar", editando || accion == AccionEnum.Inicio);
             Habilitar("Modificar", conRegistro || SoloGrid);
             Habilitar("Eliminar", conRegistro || SoloGrid && !editando);
-            Habilitar("Buscar", !editando || accion == AccionEnum.Nuevo);
+            Habilitar("Buscar", !editando || Boton(accion) == "Nuevo");
             Habilitar("Imprimir", conRegistro);
             Habilitar("Limpiar", true);
             if (!SoloGrid) Bloquear(controls, editando);

@@ -786,6 +786,7 @@ namespace MdlContabilidad.Movimientos
                 _txtCtaCodMaskI.Tag = "NUEVO";
                 _btonCtaMad.Visible = true;
                 AccionesBloqueo(Controls, AccionEnum.NUEVO);
+                _txtCtaCodMaskI.ReadOnly = false;
                 _txtCtaCodMadI.ReadOnly = true;
                 _txtCtaDesMad.ReadOnly = true;
                 _checkCostos.Enabled = !_manejaCosto;

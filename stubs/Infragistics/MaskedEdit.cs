@@ -320,7 +320,10 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                 Mostrar(cursor);
                 return;
             }
-            var p = _mascara.Siguiente(cursor);
+            // Tras la primera posición de dato vacía (un clic a la derecha de lo escrito) se escribe en ella.
+            var vacia = _mascara.Siguiente(0);
+            while (vacia >= 0 && _datos[vacia] != '\0') vacia = _mascara.Siguiente(vacia + 1);
+            var p = _mascara.Siguiente(vacia >= 0 && vacia < cursor ? vacia : cursor);
             var dato = p >= 0 ? _mascara.Admitir(p, c) : '\0';
             if (dato != '\0')
             {

@@ -137,7 +137,7 @@ namespace Infragistics.Win.UltraWinGrid
                     caja.MaxLength = columna.MaxLength > 0 ? columna.MaxLength : 32767;
                 }
             };
-            Vista.Leave += (s, e) => UpdateData();
+            Vista.Leave += (s, e) => UpdateData(FilaEnEdicion);
             Vista.CellValueChanged += (s, e) =>
             {
                 if (e.RowIndex >= 0 && e.RowIndex < Rows.Count) Rows[e.RowIndex].SinCambios = false;
@@ -251,13 +251,19 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>Pasa al origen de datos lo que se está editando.</summary>
-        public void UpdateData()
+        public void UpdateData() => UpdateData(null);
+
+        /// <summary>Como UpdateData; la fila dada, cuya celda se sigue editando, queda aunque nadie la haya llenado aún.</summary>
+        internal void UpdateData(UltraGridRow salvo)
         {
             if (Vista.IsCurrentCellInEditMode) Vista.EndEdit();
             if (Vista.BindingContext != null && Vistas != null)
                 Vista.BindingContext[Vistas].EndCurrentEdit();
-            DescartarSinCambios(null);
+            DescartarSinCambios(salvo);
         }
+
+        /// <summary>La fila cuya celda se edita fuera de la vista (con el combo sobre la celda), o null.</summary>
+        internal virtual UltraGridRow FilaEnEdicion => null;
 
         /// <summary>
         /// Quita las filas agregadas (AddNew o plantilla) que nadie llenó, salvo la dada: como la grilla, que
@@ -430,6 +436,14 @@ namespace Infragistics.Win.UltraWinGrid
                 AfterCellActivate?.Invoke(this, EventArgs.Empty);
             };
             Vista.RowEnter += (s, e) => AfterRowActivate?.Invoke(this, EventArgs.Empty);
+            // Un clic en el selector de una fila la hace la fila activa, y queda elegida.
+            Vista.MouseUp += (s, e) =>
+            {
+                var punto = Vista.HitTest(e.X, e.Y);
+                if (punto.Type != DataGridViewHitTestType.RowHeader || punto.RowIndex < 0 || punto.RowIndex >= Rows.Count) return;
+                Activar(Rows[punto.RowIndex], ActiveCell?.Column);
+                Vista.Rows[punto.RowIndex].Selected = true;
+            };
             Vista.CellValidating += (s, e) =>
             {
                 var salida = new CancelEventArgs();
@@ -466,6 +480,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         private UltraCombo _combo;
         private UltraGridCell _celdaCombo;
+
+        internal override UltraGridRow FilaEnEdicion => _celdaCombo?.Row;
 
         /// <summary>El combo con que se editan las celdas de la columna (su EditorComponent o EditorControl), o null.</summary>
         private static UltraCombo ComboDe(UltraGridColumn columna) =>
@@ -576,7 +592,7 @@ namespace Infragistics.Win.UltraWinGrid
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
                 enCelda.Click += (s, e) =>
                 {
-                    UpdateData();
+                    UpdateData(ActiveRow);
                     botones.Pulsar(boton);
                 };
                 _botonesCelda.Add(enCelda);
