@@ -128,14 +128,22 @@ namespace Contabilidad.Tests
                         " ('0001', 1, @p1, @p0, 2, '110101', 2, '', CURDATE(), 0, 100)", codigo, Ano);
         }
 
-        /// <summary>Busca el asiento con la búsqueda de la pantalla y lo elige.</summary>
-        private static void Cargar(Pantallas p, CON_Asiento forma)
+        /// <summary>Busca el asiento con la búsqueda de la pantalla y lo elige (el primero si no se dice).</summary>
+        private static void Cargar(Pantallas p, CON_Asiento forma, string codigo = null)
         {
             Pantallas.Boton(forma, "Buscar");
             var busqueda = p.Principal.MdiChildren.OfType<Busqueda_Inteligente_Internet>().Single();
-            busqueda.sp_bus.Rows[0].Selected = true;
+            busqueda.sp_bus.Rows.First(f => codigo == null || codigo.Equals(f.Cells["CODIGO"].Value)).Selected = true;
             C<Button>(busqueda, "bton_seleccionar").PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>Antes, otro asiento a la vista: AS00000000006, contabilizado y reversado.</summary>
+        private static void ReversadoALaVista(Pantallas p, CON_Asiento forma)
+        {
+            Asiento(p, "AS00000000006", true);
+            p.Consultar("UPDATE CON_ASI SET ASI_NULO = 1 WHERE ASI_CODIGO = 'AS00000000006'");
+            Cargar(p, forma, "AS00000000006");
         }
 
         private static object Campo(Pantallas p, string columna, string codigo = "AS00000000007") =>
@@ -164,8 +172,9 @@ namespace Contabilidad.Tests
             var (p, forma) = Abrir();
             using (p)
             {
+                ReversadoALaVista(p, forma);
                 Asiento(p, "AS00000000007", false);
-                Cargar(p, forma);
+                Cargar(p, forma, "AS00000000007");
                 Pantallas.Boton(forma, "Modificar");
                 C<UltraTextEditor>(forma, "txt_Des").Text = "SUELDOS CORREGIDOS";
                 Pantallas.Escribir(Grilla(forma), 0, "DEBITO", "120");
@@ -223,13 +232,14 @@ namespace Contabilidad.Tests
             var (p, forma) = Abrir();
             using (p)
             {
+                ReversadoALaVista(p, forma);
                 Asiento(p, "AS00000000007", false);
-                Cargar(p, forma);
+                Cargar(p, forma, "AS00000000007");
                 p.Responder(DialogResult.Yes);
                 Pantallas.Boton(forma, "Eliminar");
                 Assert.Contains("Asiento Eliminado", string.Join(" ", p.Dialogos));
-                Assert.Equal(0, p.Consultar("SELECT * FROM CON_ASI").Rows.Count);
-                Assert.Equal(0, p.Consultar("SELECT * FROM CON_MOV").Rows.Count);
+                Assert.Equal(0, p.Consultar("SELECT * FROM CON_ASI WHERE ASI_CODIGO = 'AS00000000007'").Rows.Count);
+                Assert.Equal(0, p.Consultar("SELECT * FROM CON_MOV WHERE MOV_ASI = 'AS00000000007'").Rows.Count);
             }
         }
 

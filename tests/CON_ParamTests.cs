@@ -22,7 +22,9 @@ namespace Contabilidad.Tests
             p.Consultar("INSERT INTO CON_CXA (CXA_CIA, CXA_SUC, CXA_ANO, CXA_CODIGO, CXA_DES, CXA_TIPO, CXA_NIVEL) VALUES " +
                         "('0001', 1, 2026, '3', 'PATRIMONIO', 'A', 'G'), ('0001', 1, 2026, '31', 'UTILIDAD DEL EJERCICIO', 'A', 'D')," +
                         "('0001', 1, 2026, '32', 'PERDIDA DEL EJERCICIO', 'A', 'D')");
-            if (conRegistro) p.Consultar(Registro);
+            // Sin registro propio, el que deja la instalación (db/11_instalacion.sql).
+            p.Consultar(conRegistro ? Registro : System.IO.File.ReadAllText(System.IO.Path.Combine(
+                System.AppContext.BaseDirectory, "..", "..", "..", "..", "db", "11_instalacion.sql")));
             return (p, p.Abrir<CON_Param>("Parámetros", "Parámetros contables"));
         }
 
@@ -61,7 +63,6 @@ namespace Contabilidad.Tests
                 C<RadioButton>(forma, "_rbutAcumulado").Checked = true;
                 C<UltraComboEditor>(forma, "_cboTipCosOmi").Text = "DEUDOR";
                 C<UltraComboEditor>(forma, "_cboPermModi").Text = "Ninguno";
-                C<UltraTextEditor>(forma, "_txtCarRel").Text = "_";
                 Pantallas.Boton(forma, "Guardar");
                 Assert.Empty(p.Dialogos);
                 Assert.Equal("Registros Guardados", Pantallas.Estado(forma));
@@ -120,7 +121,7 @@ namespace Contabilidad.Tests
                 Pantallas.Boton(forma, "Guardar");
                 Assert.Contains("Por favor escriba el formato de presentación del código para el plan Contable", p.Dialogos.Single());
                 Assert.Equal("Registros No Guardados", Pantallas.Estado(forma));
-                Assert.Equal(0, p.Consultar("SELECT * FROM CON_PAR").Rows.Count);
+                Assert.Equal("", Valor(p, "PCON_FORCODCTA"));
             }
         }
     }

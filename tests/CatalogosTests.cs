@@ -158,6 +158,17 @@ namespace Contabilidad.Tests
                 Assert.Equal(new object[] { "VENTAS QUITO", "01", true, "D", 2 }, p.Consultar(
                     "SELECT GAS_DES, GAS_CODGASMADRE, GAS_DETALLE, GAS_TIPO, GAS_NIVEL FROM CON_COS WHERE GAS_COD = '01001'").Rows[0].ItemArray);
 
+                // En la misma ventana, 02 no tiene madre.
+                Pantallas.Boton(forma, "Nuevo");
+                codigo.Focus();
+                codigo.Text = "0";
+                codigo.Text = "02";
+                Pantallas.Campo<UltraTextEditor>(forma, "txt_cosDes").Focus();
+                Application.DoEvents();
+                Pantallas.Campo<UltraTextEditor>(forma, "txt_cosDes").Text = "COMPRAS";
+                Pantallas.Boton(forma, "Guardar");
+                Assert.Equal(new object[] { "", 1 }, p.Consultar("SELECT GAS_CODGASMADRE, GAS_NIVEL FROM CON_COS WHERE GAS_COD = '02'").Rows[0].ItemArray);
+
                 Pantallas.Boton(forma, "Buscar");
                 p.Elegir("01001");
                 Pantallas.Boton(forma, "Modificar");

@@ -91,6 +91,7 @@ namespace Contabilidad.Tests
             busqueda.sp_bus.ActiveRow = busqueda.sp_bus.Rows[fila];
             Campo<Button>(busqueda, "bton_seleccionar").PerformClick();
             Application.DoEvents();
+            Assert.DoesNotContain(busqueda, Principal.MdiChildren);
         }
 
         /// <summary>Un clic en la fila de plantilla de la grilla: agrega una fila y edita su primera celda.</summary>

@@ -425,9 +425,9 @@ namespace MdlContabilidad.Busquedas
                 if (ExportarDatos())
                     DialogResult = DialogResult.OK;
                 // Setting DialogResult already closes a modal dialog; an MDI child has to be
-                // closed explicitly.
+                // closed explicitly, once enabled again (a disabled form ignores Close).
                 if (MdiParent != null)
-                    Close();
+                    BeginInvoke(new MethodInvoker(Close));
             }
              finally
             {

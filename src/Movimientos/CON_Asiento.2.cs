@@ -152,12 +152,12 @@ namespace MdlContabilidad.Movimientos
             txt_codAux.ResetText();
             cbo_codTAsi.ResetText();
             txt_hecPor.ResetText();
+            check_contabilizado.Tag = false;
             check_reversado.Checked = false;
             check_reversado.Text = "Reversar";
             check_reversado.AutoCheck = true;
             check_contabilizado.Checked = false;
             check_contabilizado.AutoCheck = true;
-            check_contabilizado.Tag = false;
             check_contabilizado.Text = "Contabilizar";
             dtp_fecNul.ResetText();
             txt_codMeAnula.ResetText();

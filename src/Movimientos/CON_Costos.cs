@@ -180,6 +180,7 @@ namespace MdlContabilidad.Movimientos
                     // This Tag switches on the duplicate-code checks in the ValueChanged and
                     // Validated handlers, which only run while it is "Nuevo".
                     txt_cosCod.Tag="Nuevo";
+                    txt_cosCodMad.Tag=txt_cosDesMad.Tag=null;
                     AccionesBloqueo(Controls,AccionEnum.NUEVO);
                     mensaje("Listo para crear nuevo Centro de Costo....");
                 }
@@ -396,7 +397,7 @@ namespace MdlContabilidad.Movimientos
                             // If the typed code already exists in the catalogue, its code and
                             // description are kept in the parent boxes' Tags so Validated can
                             // report the duplicate. These Tags are not cleared when the next code
-                            // has no match.
+                            // has no match; Nuevo clears them for each new record.
                             foreach(DataRow dr in dtTabla.Select("CODIGO='"+cta.Replace("'","''")+"'"))
                             {
                                 txt_cosCodMad.Tag=dr["CODIGO"].ToString();
