@@ -118,6 +118,15 @@ BEGIN
         AND C.CXA_CODIGO = REPLACE(D.PLAD_CUENTA, '%', LPAD(R.ramo, 2, '0'));
 END //
 
+-- Rechaza el corte si el de la opción (2 constitución, 3 liberación) ya llegó a esa fecha.
+CREATE PROCEDURE SOL_SEGURO_RRC_ABIERTO(IN p_fechaCorte DATE, IN p_opcion INT)
+BEGIN
+    IF (SELECT fecha FROM SOL_CON_FECHA_ASIENTOS WHERE opcion = p_opcion) >= p_fechaCorte THEN
+        SET @mensaje = CONCAT('El periodo ', DATE_FORMAT(p_fechaCorte, '%m/%Y'), ' ya está cerrado');
+        SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = @mensaje;
+    END IF;
+END //
+
 -- Graba contabilizado un asiento por empresa y sucursal de tmp_lineas, con el consecutivo del documento 000038, y deja
 -- su código en sus líneas. Cada asiento tiene que cuadrar.
 CREATE PROCEDURE SOL_SEGURO_RRC_ASENTAR(IN p_fechaCorte DATE, IN p_descripcion VARCHAR(300))
@@ -190,10 +199,7 @@ BEGIN
     CALL SOL_SEGURO_RRC_LINEAS(p_fechaCorte, 'CONSTITUCION', 'CONSTITUCION RESERVA RIESGO EN CURSO');
 
     IF p_generaAsiento THEN
-        IF (SELECT fecha FROM SOL_CON_FECHA_ASIENTOS WHERE opcion = 2) >= p_fechaCorte THEN
-            SET @mensaje = CONCAT('El periodo ', DATE_FORMAT(p_fechaCorte, '%m/%Y'), ' ya está cerrado');
-            SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = @mensaje;
-        END IF;
+        CALL SOL_SEGURO_RRC_ABIERTO(p_fechaCorte, 2);
         IF NOT EXISTS (SELECT 1 FROM tmp_lineas) OR EXISTS (SELECT 1 FROM tmp_lineas WHERE CUENTA LIKE '%CUENTA NO EXISTE%') THEN
             SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'No hay líneas que contabilizar o falta alguna cuenta';
         END IF;
@@ -233,10 +239,7 @@ BEGIN
     CALL SOL_SEGURO_RRC_LINEAS(p_fechaCorte, 'LIBERACION', 'LIBERACION RESERVA RIESGO EN CURSO');
 
     IF p_generaAsiento THEN
-        IF (SELECT fecha FROM SOL_CON_FECHA_ASIENTOS WHERE opcion = 3) >= p_fechaCorte THEN
-            SET @mensaje = CONCAT('El periodo ', DATE_FORMAT(p_fechaCorte, '%m/%Y'), ' ya está cerrado');
-            SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = @mensaje;
-        END IF;
+        CALL SOL_SEGURO_RRC_ABIERTO(p_fechaCorte, 3);
         IF NOT EXISTS (SELECT 1 FROM tmp_lineas) THEN
             SELECT CONCAT('No existen reservas de riesgo en curso constituidas al ', DATE_FORMAT(v_anterior, '%d/%m/%Y'),
                           ' por liberar') AS mensaje;
