@@ -102,7 +102,8 @@ namespace MdlContabilidad.Automatizaciones
 
         private void ubtnProcesar_Click(object sender, EventArgs e)
         {
-            if(String.IsNullOrEmpty(txtAnio.Text) || cmbMeses.SelectedIndex == -1)
+            int anio;
+            if(String.IsNullOrEmpty(txtAnio.Text) || !Int32.TryParse(txtAnio.Text, out anio) || anio < 1 || anio > 9999 || cmbMeses.SelectedIndex == -1)
             {
                 MessageBox.Show("Debe de seleccionar Año/Mes para generar el asiento",
                                     "Mensaje del Sistema", 
@@ -172,7 +173,8 @@ namespace MdlContabilidad.Automatizaciones
 
         private void btnConsultar_Click(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(txtAnio.Text) || cmbMeses.SelectedIndex == -1)
+            int anio;
+            if (String.IsNullOrEmpty(txtAnio.Text) || !Int32.TryParse(txtAnio.Text, out anio) || anio < 1 || anio > 9999 || cmbMeses.SelectedIndex == -1)
             {
                 MessageBox.Show("Debe de seleccionar Año/Mes para consultar el asiento",
                                     "Mensaje del Sistema",
