@@ -82,6 +82,9 @@ namespace ModeloDeDatos
         public virtual int SOL_SEGURO_GEN_BROKERS_ANTICIPADAS(string codigo_poliza, int? incidencia) =>
             Llamar("SOL_SEGURO_GEN_BROKERS_ANTICIPADAS", codigo_poliza, incidencia);
 
+        /// <summary>Lo dejado con AddOrUpdate que SaveChanges aún no escribió.</summary>
+        public Seguimiento ChangeTracker => new Seguimiento(_pendientes);
+
         public void Dispose() { }
 
         private int Llamar(string procedimiento, params object[] args)
@@ -207,6 +210,31 @@ namespace ModeloDeDatos
         public T Attach(T entity) => throw new NotSupportedException();
         public T Create() => throw new NotSupportedException();
         public TDerivedEntity Create<TDerivedEntity>() where TDerivedEntity : class, T => throw new NotSupportedException();
+    }
+
+    /// <summary>Las entradas pendientes del contexto, como DbChangeTracker de Entity Framework.</summary>
+    public class Seguimiento
+    {
+        private readonly List<object> _pendientes;
+
+        internal Seguimiento(List<object> pendientes) { _pendientes = pendientes; }
+
+        public IEnumerable<Entrada> Entries() => _pendientes.Select(e => new Entrada(_pendientes, e));
+    }
+
+    /// <summary>Una entidad pendiente; Detached la suelta para que SaveChanges no la escriba.</summary>
+    public class Entrada
+    {
+        private readonly List<object> _pendientes;
+        private readonly object _entidad;
+
+        internal Entrada(List<object> pendientes, object entidad) { _pendientes = pendientes; _entidad = entidad; }
+
+        public EntityState State
+        {
+            get => _pendientes.Contains(_entidad) ? EntityState.Added : EntityState.Detached;
+            set { if (value == EntityState.Detached) _pendientes.Remove(_entidad); }
+        }
     }
 
     /// <summary>Filas de una tabla como objetos cuyas propiedades se llaman como sus columnas.</summary>

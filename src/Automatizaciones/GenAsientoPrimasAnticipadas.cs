@@ -148,16 +148,16 @@ namespace MdlContabilidad.Automatizaciones
                 foreach (var cg in reaseguro.Coberturas)
                     _context.SOL_SEGURO_REASEGURO_CEDIDO_MOVIMIENTO_COBERTURAS.AddOrUpdate(cg);
 
-				ActualizaParticipacion(ant, ref reaseguro);
-
-                foreach (var ci in reaseguro.Participacion)
-                    _context.SOL_SEGURO_REASEGURO_CEDIDO_PARTICIPACION.AddOrUpdate(ci);
-
 				try
 				{
+					ActualizaParticipacion(ant, ref reaseguro);
+
+					foreach (var ci in reaseguro.Participacion)
+						_context.SOL_SEGURO_REASEGURO_CEDIDO_PARTICIPACION.AddOrUpdate(ci);
+
 					// One SaveChanges per policy means a failure only affects that policy's
-					// iteration. The context is shared, though, so pending changes from a failed
-					// policy stay tracked and are retried with the next SaveChanges.
+					// iteration. The context is shared, so pending changes from a failed policy
+					// are detached in the catch before the next policy is processed.
 					int q = _context.SaveChanges();
 
 					if (q < 0)
@@ -200,6 +200,9 @@ namespace MdlContabilidad.Automatizaciones
 				}
 				catch (Exception e)
 				{
+					foreach (var entry in _context.ChangeTracker.Entries().Where(en => en.State != System.Data.Entity.EntityState.Unchanged).ToList())
+						entry.State = System.Data.Entity.EntityState.Detached;
+
 					MessageBox.Show(@"Ocurrio un error " + e.Message, "Administrador", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
 
