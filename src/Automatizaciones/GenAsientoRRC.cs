@@ -72,7 +72,7 @@ namespace MdlContabilidad.Automatizaciones
 
         private void ubtnProcesar_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(txtAnio.Text) || cmbMeses.SelectedIndex == -1)
+            if (!int.TryParse(txtAnio.Text, out int anio) || anio < 1 || anio > 9999 || cmbMeses.SelectedIndex == -1)
             {
                 MessageBox.Show("Debe de seleccionar Año/Mes para generar el asiento", "Mensaje del Sistema",
                                 MessageBoxButtons.OK,
@@ -89,7 +89,8 @@ namespace MdlContabilidad.Automatizaciones
             //Obtenemos el último cierre de mes realizado
             DataSet dsUltimoCierre = _traerFiltrado("SOL_CON_FECHA_ASIENTOS_AME", new object[] { null, null, 4, "C" });
             // lastCut and success are filled in but not read later in this method.
-            bool success = DateTime.TryParse(dsUltimoCierre.Tables[0].Rows[0][0].ToString(), out DateTime lastCut);
+            bool success = dsUltimoCierre.Tables.Count > 0 && dsUltimoCierre.Tables[0].Rows.Count > 0 &&
+                           DateTime.TryParse(dsUltimoCierre.Tables[0].Rows[0][0].ToString(), out DateTime lastCut);
 
             //Validar las pólizas pendientes de facultativo
             var vole = _traerFiltrado("SOL_SEGURO_POLIZAS_FACULTATIVO_PENDIENTES_C", new object[] { fechaCorte });
@@ -165,9 +166,11 @@ namespace MdlContabilidad.Automatizaciones
             // The table is already owned by the earlier dsPost, and a DataTable can belong to only
             // one DataSet, so a copy is added instead.
             dsPost.Tables.Add(dtGeneraAsiento.Copy());
+            bool asientoGenerado = false;
             try
             {
                 dsResult = _transaction(dsPost);
+                asientoGenerado = true;
                 if (dsResult.Tables.Count > 0)
                 {
                     dsResult.DataSetName = "dsAsientosAutomaticos";
@@ -233,14 +236,24 @@ namespace MdlContabilidad.Automatizaciones
             }
             catch (Exception ex)
             {
-                MessageBox.Show("No se pudo realizar el asiento.. " + ex.Message, "Mensaje del Sistema",
+                MessageBox.Show((asientoGenerado
+                                    ? "Asiento generado, pero no se pudo mostrar el reporte.. "
+                                    : "No se pudo realizar el asiento.. ") + ex.Message, "Mensaje del Sistema",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (asientoGenerado)
+                    InicializarFechas();
             }
             Cursor.Current = Cursors.Default;
         }
 
         private void btnConsultar_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(txtAnio.Text, out int anio) || anio < 1 || anio > 9999 || cmbMeses.SelectedIndex == -1)
+            {
+                MessageBox.Show("Debe de seleccionar Año/Mes para consultar el asiento", "Mensaje del Sistema",
+                                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             //Obtener el último día del mes seleccionado
             int totalDias = DateTime.DaysInMonth(int.Parse(txtAnio.Text), int.Parse(cmbMeses.SelectedValue.ToString()));
 
@@ -317,6 +330,12 @@ namespace MdlContabilidad.Automatizaciones
 
         private void btnExportar_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(txtAnio.Text, out int anio) || anio < 1 || anio > 9999 || cmbMeses.SelectedIndex == -1)
+            {
+                MessageBox.Show("Debe de seleccionar Año/Mes para generar el asiento", "Mensaje del Sistema",
+                                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             //Obtener el último día del mes seleccionado
             int totalDias = DateTime.DaysInMonth(int.Parse(txtAnio.Text), int.Parse(cmbMeses.SelectedValue.ToString()));
 
