@@ -108,8 +108,9 @@ namespace MdlContabilidad.Busquedas
             // The marker goes on the grid column for the stored field index; in multi-selection
             // the inserted check column sits at 0, so every data column is one place to the right
             // (field 2 is grid column 3).
-            sp_bus.DisplayLayout.Bands[0].Columns[index].Header.Caption = " * " +
-                sp_bus.DisplayLayout.Bands[0].Columns[index].Header.Caption;
+            if (index < sp_bus.DisplayLayout.Bands[0].Columns.Count)
+                sp_bus.DisplayLayout.Bands[0].Columns[index].Header.Caption = " * " +
+                    sp_bus.DisplayLayout.Bands[0].Columns[index].Header.Caption;
         }
 
         private void bton_buscar_Click(object sender, EventArgs e)
@@ -180,10 +181,11 @@ namespace MdlContabilidad.Busquedas
                     {
                         sp_bus.DisplayLayout.Override.SelectTypeRow = SelectType.Default;
 
-                        // The check column is inserted at position 0 on every search, which shifts
-                        // all data columns by one; the index arithmetic elsewhere depends on this
-                        // offset.
-                        sp_bus.DisplayLayout.Bands[0].Columns.Insert(0, "check");
+                        // The check column is inserted once at position 0 and kept on later searches,
+                        // which shifts all data columns by one; the index arithmetic elsewhere
+                        // depends on this offset.
+                        if (!sp_bus.DisplayLayout.Bands[0].Columns.Exists("check"))
+                            sp_bus.DisplayLayout.Bands[0].Columns.Insert(0, "check");
                         sp_bus.DisplayLayout.Bands[0].Columns[0].Header.Caption = "";
                         sp_bus.DisplayLayout.Bands[0].Columns[0].DataType = typeof(bool);
                         sp_bus.DisplayLayout.Bands[0].Columns[0].CellActivation = Activation.AllowEdit;
