@@ -53,8 +53,8 @@ namespace MdlContabilidad.Clases
                 DML = DML + " AND  " + WHERE;
             DML = DML + " AND  (( CONVERT( DATETIME," +
                   CAMP_FECHA +
-                  ",102) ) BETWEEN  ( CONVERT( DATETIME,'" + Literal(FecDes) +
-                  "',102) ) AND (DATEADD( DAY, 1 ,  CONVERT( DATETIME,'" +
+                  ",102) ) >=  ( CONVERT( DATETIME,'" + Literal(FecDes) +
+                  "',102) ) AND ( CONVERT( DATETIME," + CAMP_FECHA + ",102) ) < (DATEADD( DAY, 1 ,  CONVERT( DATETIME,'" +
                   Literal(FecHas) + "',102) )))";
             if (!lista_Tmov.Trim().Equals(""))
                 DML = DML + " AND " + CAMP_TIPMOV + "   IN (" + lista_Tmov + ")";
@@ -66,7 +66,7 @@ namespace MdlContabilidad.Clases
             if (!CAMP_CODADC.Trim().Equals(""))
                 DML = DML + " AND " + CAMP_CODADC + "   IN (" + lista_ctaBanc + ")";
             else
-                DML = DML + " AND " + CAMP_CODADC + "   IN ('') ";
+                DML = DML + " ";
             if (pInc.Count > 0)
             {
                 DML = DML + " AND ( ";
