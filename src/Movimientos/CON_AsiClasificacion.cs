@@ -413,6 +413,9 @@ namespace MdlContabilidad.Movimientos
                         // Grabar is called even when no row qualified, which sends an empty
                         // CON_ACLA_AME table. Its result replaces ds.
                         ds = Grabar(ds);
+                        for (int i = 0; i < numfila; i++)
+                            if (uwg_valClas.DisplayLayout.Bands[0].Layout.Rows[i].Tag != null)
+                                uwg_valClas.DisplayLayout.Bands[0].Layout.Rows[i].Tag = "INICIALIZAR";
                         mensaje("Registros Guardados");
                     }
                 }
