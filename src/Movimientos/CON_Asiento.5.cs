@@ -387,9 +387,10 @@ namespace MdlContabilidad.Movimientos
                                 return;
                             }
                             // Only reached for a posting account. The cost-centre and amount
-                            // activations above run first, so the row always ends on DOCUMENTO,
-                            // including the case where the code was blank.
-                            ugDetalleAsiento.ActiveRow.Cells["DOCUMENTO"].Activated = true;
+                            // activations above run first, so the row ends on DOCUMENTO unless
+                            // COSTO was activated for a required cost-centre choice.
+                            if (ugDetalleAsiento.ActiveCell == null || !ugDetalleAsiento.ActiveCell.Column.Key.Equals("COSTO"))
+                                ugDetalleAsiento.ActiveRow.Cells["DOCUMENTO"].Activated = true;
 
 
                             break;
