@@ -292,8 +292,11 @@ namespace Contabilidad.Tests
                     hoja.Cell(1, 3).Value = "CREDITOS";
                     hoja.Cell(2, 1).Value = "210101";
                     hoja.Cell(2, 2).Value = 75.5;
-                    hoja.Cell(3, 1).Value = "110101";
-                    hoja.Cell(3, 3).Value = 75.5;
+                    // Una cuenta de grupo no da línea ni toca la anterior.
+                    hoja.Cell(3, 1).Value = "1";
+                    hoja.Cell(3, 2).Value = 10;
+                    hoja.Cell(4, 1).Value = "110101";
+                    hoja.Cell(4, 3).Value = 75.5;
                     libro.SaveAs(ruta);
                 }
                 C<UltraTextEditor>(forma, "txt_Des").Text = "IMPORTADO";

@@ -556,10 +556,14 @@ namespace MdlContabilidad.Movimientos
                     return;
                 }
 
-                // Clearing the active cell makes CargarFila add a fresh grid line for every
-                // spreadsheet row, instead of overwriting the current one.
+                // Clearing the active cell and row makes CargarFila add a fresh grid line for every
+                // spreadsheet row, instead of overwriting the current one; an account that is not
+                // a movement account gets no line, and its amounts are skipped.
                 ugDetalleAsiento.ActiveCell = null;
+                ugDetalleAsiento.ActiveRow = null;
                 CargarFila(vDatos);
+                if (ugDetalleAsiento.ActiveRow == null)
+                    continue;
                 decimal vDebitos;
                 // An amount that cannot be parsed becomes 0. A row with both amounts at 0 still
                 // creates a line, which ValidarGc later rejects as having no value.
