@@ -450,9 +450,10 @@ namespace MdlContabilidad.Movimientos
                     throw new Exception("La consulta no tiene resultados");
                 foreach(DataRow dr in ds.Tables[0].Rows)
                 {
-                    // The form is reset to its initial lock state for every returned row before it
-                    // is filled.
-                    AccionesBloqueo(Controls,AccionEnum.INICIAR);
+                    // For the main search the form is reset to its initial lock state for every
+                    // returned row before it is filled.
+                    if(num_bus==2)
+                        AccionesBloqueo(Controls,AccionEnum.INICIAR);
                     if(num_bus==2)
                     {
                         txt_cosCod.Text=dr["GAS_COD"].ToString();
