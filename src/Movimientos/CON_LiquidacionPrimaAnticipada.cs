@@ -247,7 +247,7 @@ namespace MdlContabilidad.Movimientos
             {
                 mensaje(ex.Message);
                 // On failure the entry is coded "AUTOMATICO" and _secNum keeps whatever value it
-                // held before, so the sequence row written later may repeat an earlier number.
+                // held before, so RecogerDatos stops the save.
                 MessageBox.Show("El sistema no genero el Codigo del Asiento, Intentelo Nuevamente", "Atencion");
                 t_codigo = "AUTOMATICO";
 
@@ -401,6 +401,8 @@ namespace MdlContabilidad.Movimientos
             // for table 3 at the end of this method depends on, so the call has to stay ahead of
             // that insert.
             string PrimerasLetras = TraerConsec();
+            if (PrimerasLetras == "AUTOMATICO")
+                throw new InvalidOperationException("El sistema no genero el Codigo del Asiento");
             // TOTDEBITO and TOTCREDITO exist only once ugDetalleAsiento_InitializeLayout has run
             // on a bound detail grid; an unbound grid leaves them absent and this lookup throws.
             var debitoTotal = Convert.ToDouble(ugDetalleAsiento.DisplayLayout.Bands[0].Summaries.Band.Layout.Grid.Rows.SummaryValues["TOTDEBITO"].Value);
