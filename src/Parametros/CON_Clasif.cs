@@ -264,6 +264,7 @@ namespace MdlContabilidad.Parametros
             catch (Exception ex)
             {
                 mensaje(ex.Message);
+                throw;
             }
         }
 
