@@ -320,7 +320,8 @@ namespace MdlContabilidad.Parametros
 
                         break;
                     case "ACTIVADO":
-                        uwg_Documentos.ActiveRow.Tag = "Modificar";
+                        if (!"NUEVO".Equals(uwg_Documentos.ActiveRow.Tag))
+                            uwg_Documentos.ActiveRow.Tag = "Modificar";
                     break;
                 }
             }
