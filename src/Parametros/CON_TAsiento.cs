@@ -88,7 +88,10 @@ namespace MdlContabilidad.Parametros
                 // The Delete key goes through the same path as the toolbar delete button, so it
                 // also asks for confirmation and sends the rows to the data layer.
                 if (e.KeyValue == Convert.ToChar(Keys.Delete))
+                {
+                    e.Handled = true;
                     metEliminarFormaBase();
+                }
             }
             catch (Exception ex)
             {
