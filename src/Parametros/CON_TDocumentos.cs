@@ -243,7 +243,10 @@ namespace MdlContabilidad.Parametros
                 // Pressing Delete on the grid goes through the same confirm-and-save path as the
                 // toolbar delete.
                 if (e.KeyValue == Convert.ToChar(Keys.Delete))
+                {
                     metEliminarFormaBase();
+                    e.Handled = true;
+                }
 
             }
             catch (Exception ex)
