@@ -303,7 +303,10 @@ namespace MdlContabilidad.Movimientos
                 // Keys.Delete is compared by its key code. Pressing Delete in the grid runs the
                 // same path as the menu delete.
                 if (e.KeyValue == Convert.ToChar(Keys.Delete))
+                {
+                    e.Handled = true;
                     metEliminarFormaBase();
+                }
             }
             catch (System.Exception ex)
             {

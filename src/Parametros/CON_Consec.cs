@@ -353,7 +353,10 @@ namespace MdlContabilidad.Parametros
                 // The Delete key goes through the same confirmation and save path as the toolbar
                 // button.
                 if (e.KeyValue==Convert.ToChar(Keys.Delete))
+                {
+                    e.Handled = true;
                     metEliminarFormaBase();
+                }
             }
             catch (Exception ex)
             {

@@ -83,7 +83,11 @@ namespace MdlContabilidad.Parametros
             {
                 // The Delete key follows the same path as the toolbar delete, so rows are removed
                 // only after confirmation and a call to Grabar.
-                if (e.KeyValue == Convert.ToChar(Keys.Delete)) metEliminarFormaBase();
+                if (e.KeyValue == Convert.ToChar(Keys.Delete))
+                {
+                    e.Handled = true;
+                    metEliminarFormaBase();
+                }
             }
             catch (Exception ex)
             {
