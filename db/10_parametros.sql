@@ -100,7 +100,7 @@ BEGIN
     JOIN GEN_SUCURSAL S ON S.SUC_CIA = E.EMP_CODIGO
     WHERE E.EMP_CODIGO = p_cia AND S.SUC_CODIGO = p_suc;
 
-    SELECT 0 AS EXISTE_MOV;
+    SELECT COUNT(*) AS EXISTE_MOV FROM CON_MOV WHERE MOV_CIA = p_cia AND MOV_SUC = p_suc;
 END //
 
 -- CON_Param: guarda (inserta o actualiza) los parámetros de la compañía y sucursal.

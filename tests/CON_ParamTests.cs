@@ -19,6 +19,7 @@ namespace Contabilidad.Tests
             var p = new Pantallas();
             p.Consultar("DELETE FROM CON_PAR");
             p.Consultar("DELETE FROM CON_CXA");
+            p.Consultar("DELETE FROM CON_MOV");
             p.Consultar("INSERT INTO CON_CXA (CXA_CIA, CXA_SUC, CXA_ANO, CXA_CODIGO, CXA_DES, CXA_TIPO, CXA_NIVEL) VALUES " +
                         "('0001', 1, 2026, '3', 'PATRIMONIO', 'A', 'G'), ('0001', 1, 2026, '31', 'UTILIDAD DEL EJERCICIO', 'A', 'D')," +
                         "('0001', 1, 2026, '32', 'PERDIDA DEL EJERCICIO', 'A', 'D')");
@@ -81,6 +82,13 @@ namespace Contabilidad.Tests
             var (p, forma) = Abrir(true);
             using (p)
             {
+                // Con movimientos, el costo para todas las cuentas guardado se ve y se conserva.
+                p.Consultar("UPDATE CON_PAR SET PCON_MANEJAGASFIJ = 1");
+                p.Consultar("INSERT INTO CON_MOV (MOV_CIA, MOV_SUC, MOV_ANO, MOV_ASI, MOV_INDICE, MOV_CTA, MOV_SEC, MOV_FECHA)" +
+                            " VALUES ('0001', 1, 2026, 'AS000001', 1, '31', 1, '2026-03-01')");
+                forma.Close();
+                forma = p.Abrir<CON_Param>("Parámetros", "Parámetros contables");
+                Assert.True(C<CheckBox>(forma, "_checkManCostCta").Checked);
                 Pantallas.Boton(forma, "Modificar");
                 C<UltraTextEditor>(forma, "_txtFormAsie").Text = "AS####";
                 Pantallas.Boton(forma, "Guardar");
@@ -88,6 +96,7 @@ namespace Contabilidad.Tests
                 Assert.Equal("AS####", Valor(p, "PCON_FORCODASI"));
                 Assert.Equal(3, Valor(p, "PCON_MESININAC"));
                 Assert.Equal("C", Valor(p, "PCON_TIPGASDEF"));
+                Assert.Equal(true, Valor(p, "PCON_MANEJAGASFIJ"));
             }
         }
 
