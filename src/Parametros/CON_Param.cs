@@ -311,9 +311,8 @@ namespace MdlContabilidad.Parametros
                     _txtCarRel.Text = fila["PCON_RELLENO"].ToString();
                     _txtCarSus.Text = fila["PCON_SUSTITUYE"].ToString();
                     _checkManTipCos.Checked = Convert.ToBoolean(fila["PCON_TIPGASFIJ"].ToString());
-                    bool manejaGasFij = Convert.ToBoolean(fila["PCON_MANEJAGASFIJ"].ToString());
                     _checkManCostCta.CheckedChanged -= check_manCostCta_CheckedChanged;
-                    _checkManCostCta.Checked = manejaGasFij;
+                    _checkManCostCta.Checked = Convert.ToBoolean(fila["PCON_MANEJAGASFIJ"].ToString());
                     _checkManCostCta.CheckedChanged += check_manCostCta_CheckedChanged;
                     _checkValidaCtaCos.Checked = Convert.ToBoolean(fila["PCON_VALIDARCTACOS"].ToString());
                     _checkContabilizarAlGrabar.Checked = Convert.ToBoolean(fila["PCON_GRAYCON"].ToString());
