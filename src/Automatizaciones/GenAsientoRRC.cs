@@ -93,10 +93,10 @@ namespace MdlContabilidad.Automatizaciones
                            DateTime.TryParse(dsUltimoCierre.Tables[0].Rows[0][0].ToString(), out DateTime lastCut);
 
             //Validar las pólizas pendientes de facultativo
-            var vole = _traerFiltrado("SOL_SEGURO_POLIZAS_FACULTATIVO_PENDIENTES_C", new object[] { fechaCorte });
+            var pendientesFacultativo = _traerFiltrado("SOL_SEGURO_POLIZAS_FACULTATIVO_PENDIENTES_C", new object[] { fechaCorte });
             // Posting is blocked for the period while any facultative policy is still pending at
             // the cut-off date.
-            if (vole.Tables[0].Rows.Count > 0)
+            if (pendientesFacultativo.Tables[0].Rows.Count > 0)
             {
                 MessageBox.Show("Existen pólizas pendientes de facultativo para el periodo seleccionado", "Administrador",
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
