@@ -100,10 +100,13 @@ namespace MdlContabilidad.Automatizaciones
             Close();
         }
 
+        /// <summary>Un año de 1 a 9999, el que acepta DateTime.DaysInMonth, y un mes elegido.</summary>
+        private bool PeriodoElegido() =>
+            int.TryParse(txtAnio.Text, out int anio) && anio >= 1 && anio <= 9999 && cmbMeses.SelectedIndex != -1;
+
         private void ubtnProcesar_Click(object sender, EventArgs e)
         {
-            int anio;
-            if(String.IsNullOrEmpty(txtAnio.Text) || !Int32.TryParse(txtAnio.Text, out anio) || anio < 1 || anio > 9999 || cmbMeses.SelectedIndex == -1)
+            if (!PeriodoElegido())
             {
                 MessageBox.Show("Debe de seleccionar Año/Mes para generar el asiento",
                                     "Mensaje del Sistema", 
@@ -173,8 +176,7 @@ namespace MdlContabilidad.Automatizaciones
 
         private void btnConsultar_Click(object sender, EventArgs e)
         {
-            int anio;
-            if (String.IsNullOrEmpty(txtAnio.Text) || !Int32.TryParse(txtAnio.Text, out anio) || anio < 1 || anio > 9999 || cmbMeses.SelectedIndex == -1)
+            if (!PeriodoElegido())
             {
                 MessageBox.Show("Debe de seleccionar Año/Mes para consultar el asiento",
                                     "Mensaje del Sistema",

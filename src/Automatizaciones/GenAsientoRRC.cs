@@ -70,9 +70,13 @@ namespace MdlContabilidad.Automatizaciones
             Close();
         }
 
+        /// <summary>Un año de 1 a 9999, el que acepta DateTime.DaysInMonth, y un mes elegido.</summary>
+        private bool PeriodoElegido() =>
+            int.TryParse(txtAnio.Text, out int anio) && anio >= 1 && anio <= 9999 && cmbMeses.SelectedIndex != -1;
+
         private void ubtnProcesar_Click(object sender, EventArgs e)
         {
-            if (!int.TryParse(txtAnio.Text, out int anio) || anio < 1 || anio > 9999 || cmbMeses.SelectedIndex == -1)
+            if (!PeriodoElegido())
             {
                 MessageBox.Show("Debe de seleccionar Año/Mes para generar el asiento", "Mensaje del Sistema",
                                 MessageBoxButtons.OK,
@@ -248,7 +252,7 @@ namespace MdlContabilidad.Automatizaciones
 
         private void btnConsultar_Click(object sender, EventArgs e)
         {
-            if (!int.TryParse(txtAnio.Text, out int anio) || anio < 1 || anio > 9999 || cmbMeses.SelectedIndex == -1)
+            if (!PeriodoElegido())
             {
                 MessageBox.Show("Debe de seleccionar Año/Mes para consultar el asiento", "Mensaje del Sistema",
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -330,7 +334,7 @@ namespace MdlContabilidad.Automatizaciones
 
         private void btnExportar_Click(object sender, EventArgs e)
         {
-            if (!int.TryParse(txtAnio.Text, out int anio) || anio < 1 || anio > 9999 || cmbMeses.SelectedIndex == -1)
+            if (!PeriodoElegido())
             {
                 MessageBox.Show("Debe de seleccionar Año/Mes para generar el asiento", "Mensaje del Sistema",
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

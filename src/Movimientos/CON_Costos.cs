@@ -450,12 +450,11 @@ namespace MdlContabilidad.Movimientos
                     throw new Exception("La consulta no tiene resultados");
                 foreach(DataRow dr in ds.Tables[0].Rows)
                 {
-                    // For the main search the form is reset to its initial lock state for every
-                    // returned row before it is filled.
-                    if(num_bus==2)
-                        AccionesBloqueo(Controls,AccionEnum.INICIAR);
                     if(num_bus==2)
                     {
+                        // For the main search the form is reset to its initial lock state for
+                        // every returned row before it is filled.
+                        AccionesBloqueo(Controls,AccionEnum.INICIAR);
                         txt_cosCod.Text=dr["GAS_COD"].ToString();
                         txt_cosDes.Text=dr["GAS_DES"].ToString();
                         txt_cosCodMad.Text=dr["GAS_CODGASMADRE"].ToString();
