@@ -1278,6 +1278,7 @@ namespace MdlContabilidad.Movimientos
                 {
                     row.Cells["TCLA_DES"].Activation = Activation.NoEdit;
                     row.Cells["VCLA_DES"].Activation = Activation.NoEdit;
+                    row.Tag = "INICIALIZAR";
                 }
             }
 

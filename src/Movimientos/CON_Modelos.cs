@@ -1713,14 +1713,13 @@ namespace MdlContabilidad.Movimientos
 
 
                     UltraDropDown su = new UltraDropDown();
-                    // This reads the active cell and active row, not the row just added. The
-                    // CUENTA list is attached to whichever row is active at that moment.
-                    if (!ugGeneral.ActiveCell.Text.Equals("") && (!cbo_documento.Text.Equals("")))
+                    // The CUENTA list of the row just added follows its own TIPO.
+                    if (!ugGeneral.DisplayLayout.Bands[0].Layout.Rows[num].Cells["TIPO"].Text.Equals("") && (!cbo_documento.Text.Equals("")))
                     {
                         Controls.Add(su);
                         su.Visible = false;
 
-                        if (ugGeneral.ActiveCell.Text.Equals("Cta. Contable"))
+                        if (ugGeneral.DisplayLayout.Bands[0].Layout.Rows[num].Cells["TIPO"].Text.Equals("Cta. Contable"))
                         {
                             su.DataSource = catalogoCta.Cta;
                             su.DisplayLayout.Bands[0].Columns[1].UseEditorMaskSettings = true;
@@ -1733,7 +1732,7 @@ namespace MdlContabilidad.Movimientos
                     }
                     su.DisplayMember = "CODIGO";
                     su.ValueMember = "CODIGO";
-                    ugGeneral.ActiveRow.Cells["CUENTA"].ValueList = su;
+                    ugGeneral.DisplayLayout.Bands[0].Layout.Rows[num].Cells["CUENTA"].ValueList = su;
                   
                 }
             InicializarGrig = false;
